@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Script_Animation_Feet : MonoBehaviour
+{
+	private float animationTime;
+
+	private float oldAnimationSpeed = 8f;
+
+	public float animationSpeed = 8f;
+
+	private int animationStatus;
+
+	private Script_SpriteHandler spriteHandler;
+
+	public void Start()
+	{
+		spriteHandler = (Script_SpriteHandler)(object)((Component)((Component)this).transform).GetComponent(typeof(Script_SpriteHandler));
+	}
+
+	public void Update()
+	{
+		animationTime += Time.deltaTime;
+		int num = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+		spriteHandler.setFrame(1 + num);
+	}
+
+	public void Change_Animation_Speed(int mySpeed)
+	{
+		animationSpeed = oldAnimationSpeed + (float)mySpeed;
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,82 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Script_Enemy_Snake : MonoBehaviour
+{
+	private bool launched;
+
+	private Vector3 pos;
+
+	private Vector3 dpos;
+
+	private float dt;
+
+	private float maxdt;
+
+	private float animationTime;
+
+	private float animationSpeed = 5f;
+
+	private int animationStatus;
+
+	private Script_SpriteHandler spriteHandler;
+
+	public void Start()
+	{
+		spriteHandler = (Script_SpriteHandler)(object)((Component)((Component)this).transform).GetComponent(typeof(Script_SpriteHandler));
+	}
+
+	public void Update()
+	{
+		if (launched)
+		{
+			Animating();
+			dt = Mathf.Min(dt + Time.deltaTime, maxdt);
+			((Component)this).transform.parent.position = pos + dpos * (dt / maxdt);
+		}
+	}
+
+	public void launch()
+	{
+		if (!launched)
+		{
+			launched = true;
+			pos = ((Component)this).transform.parent.position;
+			int num = (int)(Mathf.Floor(UnityEngine.Random.value * 1.999999f) * 2f - 1f);
+			int x = 0 - num;
+			Vector3 localScale = ((Component)this).transform.parent.localScale;
+			float x2 = (localScale.x = x);
+			((Component)this).transform.parent.localScale = localScale;
+			dpos = ((Component)this).transform.right * 1.1f * (float)num;
+			dt = 0f;
+			maxdt = 1f;
+		}
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		if (((Component)other).gameObject.tag == "Trigger")
+		{
+			launch();
+		}
+	}
+
+	public void Animating()
+	{
+		if (!(dt >= maxdt))
+		{
+			animationTime += Time.deltaTime;
+			int num = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+			spriteHandler.setFrame(1 + num);
+		}
+		else
+		{
+			spriteHandler.setFrame(0);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

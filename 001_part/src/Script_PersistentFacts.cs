@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class @Script_PersistentFacts : MonoBehaviour {
+	public int levelPath;
+	public int selectedCharacter;
+	public float letztesWasser;
+	public float gesammtWasser;
+	public @Script_PersistentFacts() {
+	}
+
+	public virtual void Awake() {
+		GameObject.DontDestroyOnLoad(this);
+	}
+
+	public virtual void Update() {
+	}
+
+	public virtual void Main() {
+	}
+}

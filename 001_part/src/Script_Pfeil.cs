@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Script_Pfeil : MonoBehaviour
+{
+	private float pfeilspeed = 12f;
+
+	private float startFade;
+
+	public void FixedUpdate()
+	{
+		if (!(startFade >= 1f))
+		{
+			startFade += Time.deltaTime / 5f;
+			float num = startFade;
+			Color color = ((Component)this).renderer.material.color;
+			float a = (color.a = num);
+			((Component)this).renderer.material.color = color;
+		}
+		((Component)this).transform.Translate(0f, 0f, Mathf.Sin(Time.time * pfeilspeed) / 40f);
+	}
+
+	public void Main()
+	{
+	}
+}

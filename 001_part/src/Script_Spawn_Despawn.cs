@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Script_Spawn_Despawn : MonoBehaviour
+{
+	private float fadeInTime;
+
+	private float fadeMaxTime = 3f;
+
+	private bool doneFading;
+
+	private float ttl = 35f;
+
+	private Material[] mats;
+
+	public void Update()
+	{
+		if (!doneFading)
+		{
+			fadeInTime = Mathf.Min(fadeInTime + Time.deltaTime, fadeMaxTime);
+			float num = fadeInTime / fadeMaxTime;
+			for (int i = 0; i < mats.Length; i++)
+			{
+				float num2 = num;
+				Color color = mats[i].color;
+				float a = (color.a = num2);
+				mats[i].color = color;
+			}
+			if (!(fadeInTime < fadeMaxTime))
+			{
+				doneFading = true;
+			}
+		}
+		ttl -= Time.deltaTime;
+		if (!(ttl > 0f))
+		{
+			UnityEngine.Object.Destroy(((Component)this).gameObject);
+		}
+	}
+
+	public void reset()
+	{
+		doneFading = false;
+		fadeInTime = 0f;
+	}
+
+	public void InitAndHide(float startv)
+	{
+		MeshRenderer[] array = (MeshRenderer[])new UnityScript.Lang.Array(((Component)this).gameObject.GetComponentsInChildren(typeof(MeshRenderer))).ToBuiltin(typeof(MeshRenderer));
+		mats = new Material[array.Length];
+		fadeInTime = fadeMaxTime * startv;
+		float num = fadeInTime / fadeMaxTime;
+		for (int i = 0; i < mats.Length; i++)
+		{
+			mats[i] = ((Renderer)array[i]).material;
+			float num2 = num;
+			Color color = mats[i].color;
+			float a = (color.a = num2);
+			mats[i].color = color;
+		}
+	}
+
+	public void Main()
+	{
+	}
+}
