@@ -25,11 +25,11 @@ public class Script_Enemy_GiraffeR : MonoBehaviour {
 	public virtual void  Start () {
 		spriteHandler = (Script_SpriteHandler)transform.GetComponent(typeof(Script_SpriteHandler));
 		
-		if (PlayerPrefs.GetInt("selectedCharacter") == 0 ) {
+		if (PlayerPrefs.GetInt("selectedChara") == 0 ) {
 			kopfsenkAnimation = GetComponent<Animation>()["Animation_Enemy_GiraffeRWoman"];
 			animationSpeed = 10;
 		}
-		if (PlayerPrefs.GetInt("selectedCharacter") == 1 ) 
+		if (PlayerPrefs.GetInt("selectedChara") == 1 ) 
 			kopfsenkAnimation = GetComponent<Animation>()["Animation_Enemy_GiraffeRKind"];
 		spriteHandler.setFrame(0);
 	}

@@ -14,6 +14,528 @@ using UnityScript;
 public partial class Script_GameLogic : MonoBehaviour
 {
 	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 72 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif1 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "-----" });
+		setEnemies.Push("r----", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "---W-", "-----" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("-----", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "-----" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "--r--", "-C---" });
+		setEnemies.Push("r----", new object[]{ "----r", "---cr" });
+		setEnemies.Push("----S", new object[]{ "-----", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("---s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "-----", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-----" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r----", new object[]{ "-----", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "-----" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g----" });
+		setEnemies.Push("---s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("----s", new object[]{ "---s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "-----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r----", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("-----", new object[]{ "l----", "r-r--" });
+		setEnemies.Push("-rc--", new object[]{ "-----", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "----r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C---", new object[]{ "---r-", "-----" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("---r-", new object[]{ "--sc-", "-w---" });
+		setEnemies.Push("----r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("-----", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "-----" });
+		
+		setEnemies.Push("----s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "-----" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R----" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "-----" });
+		setEnemies.Push("r-S--", new object[]{ "-----", "s-r--" });
+		setEnemies.Push("---L-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("----r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("-----", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("-----", new object[]{ "----s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("-----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 60 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif2 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "-----" });
+		setEnemies.Push("r----", new object[]{ "-----", "-----" });
+		setEnemies.Push("--s--", new object[]{ "---W-", "-----" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("-----", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-----", "-----" });
+		setEnemies.Push("---r-", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "-----" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "--r--", "-C---" });
+		setEnemies.Push("r-r--", new object[]{ "----r", "---cr" });
+		setEnemies.Push("----S", new object[]{ "-----", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("-r-s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "-----", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-----" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r----", new object[]{ "---s-", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "-----" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g----" });
+		setEnemies.Push("---s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("----s", new object[]{ "-r-s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "-----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r----", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("---s-", new object[]{ "l----", "r-r--" });
+		setEnemies.Push("-rc--", new object[]{ "-----", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "----r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C---", new object[]{ "---r-", "-C---" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("---r-", new object[]{ "--sc-", "-w---" });
+		setEnemies.Push("----r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("-----", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "r----" });
+		
+		setEnemies.Push("----s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "-----" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R-c--" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "-----" });
+		setEnemies.Push("r-S--", new object[]{ "-----", "s-r--" });
+		setEnemies.Push("---L-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("----r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("--C--", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("-----", new object[]{ "----s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("r----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 48 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif3 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "-----" });
+		setEnemies.Push("r----", new object[]{ "-----", "-----" });
+		setEnemies.Push("--s--", new object[]{ "---W-", "-s---" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("-----", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-r---", "-----" });
+		setEnemies.Push("---r-", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "-----" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "--r--", "-C---" });
+		setEnemies.Push("r-r--", new object[]{ "----r", "---cr" });
+		setEnemies.Push("----S", new object[]{ "---S-", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("-r-s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "--l--", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-----" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r----", new object[]{ "---s-", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "-----" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g--r-" });
+		setEnemies.Push("-C-s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("----s", new object[]{ "-r-s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "-----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r----", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("---s-", new object[]{ "l----", "r-r--" });
+		setEnemies.Push("-rc--", new object[]{ "---S-", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "----r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C-R-", new object[]{ "---r-", "-C---" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("---r-", new object[]{ "--sc-", "-w---" });
+		setEnemies.Push("----r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("--s--", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "r----" });
+		
+		setEnemies.Push("----s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "-----" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R-c--" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "-----" });
+		setEnemies.Push("r-S--", new object[]{ "----r", "s-r--" });
+		setEnemies.Push("---L-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("----r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("--C-s", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("-----", new object[]{ "----s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("r----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-r---", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 36 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif4 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "-----" });
+		setEnemies.Push("r----", new object[]{ "---r-", "-----" });
+		setEnemies.Push("--s--", new object[]{ "---W-", "-s---" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("-----", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-r---", "-----" });
+		setEnemies.Push("---r-", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "-----" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "--r--", "-C---" });
+		setEnemies.Push("r-r--", new object[]{ "---cr", "---cr" });
+		setEnemies.Push("----S", new object[]{ "---S-", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("-r-s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "--l--", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-w---" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "-----" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r---G", new object[]{ "---s-", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "-----" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g--r-" });
+		setEnemies.Push("-C-s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("--c-s", new object[]{ "-r-s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "-----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r----", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("---s-", new object[]{ "l----", "r-r--" });
+		setEnemies.Push("-rc-L", new object[]{ "---S-", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "----r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C-R-", new object[]{ "---r-", "-C---" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("---r-", new object[]{ "--sc-", "-w-C-" });
+		setEnemies.Push("----r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("--s--", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "r-s--" });
+		
+		setEnemies.Push("----s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "-----" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R-c--" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "----r" });
+		setEnemies.Push("r-S--", new object[]{ "----r", "s-r--" });
+		setEnemies.Push("---L-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("----r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("--C-s", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("---c-", new object[]{ "----s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "--r--" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("r----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-r---", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 24 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif5 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "-----" });
+		setEnemies.Push("r----", new object[]{ "---r-", "-----" });
+		setEnemies.Push("--s--", new object[]{ "---W-", "-s---" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("---s-", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-r---", "-----" });
+		setEnemies.Push("---r-", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "---s-" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "--r--", "-C---" });
+		setEnemies.Push("r-r--", new object[]{ "---cr", "s--cr" });
+		setEnemies.Push("----S", new object[]{ "---S-", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("-r-s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "--l--", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-w---" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "----r" });
+		setEnemies.Push("-----", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r---G", new object[]{ "---s-", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "--S--" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g--r-" });
+		setEnemies.Push("-C-s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("--c-s", new object[]{ "-r-s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "r----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r--s-", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("---s-", new object[]{ "l----", "r-r--" });
+		setEnemies.Push("-rc-L", new object[]{ "---S-", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "----r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C-R-", new object[]{ "---r-", "-C---" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("w--r-", new object[]{ "--sc-", "-w-C-" });
+		setEnemies.Push("-l--r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("--s--", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "r-s--" });
+		
+		setEnemies.Push("----s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "-----" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R-c--" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "----r" });
+		setEnemies.Push("r-S--", new object[]{ "----r", "s-r--" });
+		setEnemies.Push("--rL-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("-R--r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("--C-s", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("---c-", new object[]{ "----s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "--r--" });
+		setEnemies.Push("--s--", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("r----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-r---", "-----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
+	/// Same 64-row order as setEnemiesPath2Dif7, with 12 of its letters turned into dashes.
+	/// </summary>
+	public virtual UnityScript.Lang.Array setEnemiesPath2Dif6 ()
+	{
+		UnityScript.Lang.Array setEnemies = new UnityScript.Lang.Array();
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		setEnemies.Push("----R", new object[]{ "-----", "-----" });
+		setEnemies.Push("-R---", new object[]{ "-----", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "---s-", "----r" });
+		setEnemies.Push("r----", new object[]{ "---r-", "-----" });
+		setEnemies.Push("--s--", new object[]{ "---W-", "-s---" });
+		setEnemies.Push("-----", new object[]{ "--r--", "-r---" });
+		setEnemies.Push("---s-", new object[]{ "-----", "----r" });
+		setEnemies.Push("--S--", new object[]{ "-----", "-----" });
+		setEnemies.Push("-----", new object[]{ "-S---", "--S--" });
+		setEnemies.Push("-r---", new object[]{ "-r---", "-----" });
+		setEnemies.Push("---r-", new object[]{ "---r-", "---r-" });
+		
+		setEnemies.Push("---S-", new object[]{ "--S--", "---s-" });
+		setEnemies.Push("-r--r", new object[]{ "-r---", "----r" });
+		setEnemies.Push("--c--", new object[]{ "r-r--", "-C---" });
+		setEnemies.Push("r-r--", new object[]{ "---cr", "s--cr" });
+		setEnemies.Push("----S", new object[]{ "---S-", "---S-" });
+		setEnemies.Push("-s---", new object[]{ "-----", "-----" });
+		setEnemies.Push("----W", new object[]{ "-s-r-", "--s--" });
+		setEnemies.Push("-r-s-", new object[]{ "---w-", "----r" });
+		setEnemies.Push("-----", new object[]{ "--l--", "--L--" });
+		
+		setEnemies.Push("-R---", new object[]{ "---S-", "-w---" });
+		setEnemies.Push("---C-", new object[]{ "-C---", "l---r" });
+		setEnemies.Push("-r---", new object[]{ "---r-", "-----" });
+		
+		setEnemies.Push("-----", new object[]{ "g----", "-----" });
+		
+		setEnemies.Push("r---G", new object[]{ "---s-", "-r-s-" });
+		
+		setEnemies.Push("---R-", new object[]{ "r----", "--S--" });
+		
+		setEnemies.Push("-s---", new object[]{ "-s--L", "g--r-" });
+		setEnemies.Push("-C-s-", new object[]{ "s----", "--C--" });
+		setEnemies.Push("--r--", new object[]{ "--r--", "---sc" });
+		setEnemies.Push("l-c-s", new object[]{ "-r-s-", "-r-s-" });
+		setEnemies.Push("-s-r-", new object[]{ "---r-", "s--s-" });
+		setEnemies.Push("s--S-", new object[]{ "r----", "-r--r" });
+		setEnemies.Push("--r--", new object[]{ "-C-r-", "--r--" });
+		setEnemies.Push("r--s-", new object[]{ "-----", "-c-s-" });
+		setEnemies.Push("Cr--r", new object[]{ "---r-", "-l---" });
+		setEnemies.Push("---s-", new object[]{ "l-r--", "r-r--" });
+		setEnemies.Push("-rc-L", new object[]{ "---S-", "--C--" });
+		setEnemies.Push("---r-", new object[]{ "-s--r", "---r-" });
+		setEnemies.Push("r---s", new object[]{ "--rc-", "---r-" });
+		setEnemies.Push("-C-R-", new object[]{ "---r-", "-C---" });
+		setEnemies.Push("--R--", new object[]{ "gr---", "---L-" });
+		
+		setEnemies.Push("w--r-", new object[]{ "--sc-", "-w-C-" });
+		setEnemies.Push("-l--r", new object[]{ "-s--r", "r----" });
+		
+		setEnemies.Push("--s--", new object[]{ "-C---", "-r-s-" });
+		setEnemies.Push("s----", new object[]{ "---S-", "r-s--" });
+		
+		setEnemies.Push("-s--s", new object[]{ "--r--", "---Cr" });
+		
+		setEnemies.Push("rc--r", new object[]{ "--L--", "rc---" });
+		setEnemies.Push("---r-", new object[]{ "-r-S-", "---G-" });
+		setEnemies.Push("gc---", new object[]{ "---r-", "R-c--" });
+		setEnemies.Push("---C-", new object[]{ "-g---", "----r" });
+		setEnemies.Push("r-S--", new object[]{ "----r", "s-r--" });
+		setEnemies.Push("--rL-", new object[]{ "l----", "---L-" });
+		setEnemies.Push("-R--r", new object[]{ "-r-s-", "-S--r" });
+		
+		setEnemies.Push("-----", new object[]{ "----w", "r---s" });
+		
+		setEnemies.Push("--C-s", new object[]{ "--c--", "--s--" });
+		setEnemies.Push("---c-", new object[]{ "-s--s", "-c---" });
+		setEnemies.Push("-s---", new object[]{ "---r-", "---L-" });
+		setEnemies.Push("-r---", new object[]{ "--c--", "--r--" });
+		setEnemies.Push("--s--", new object[]{ "---r-", "-r---" });
+		setEnemies.Push("----L", new object[]{ "-s---", "---s-" });
+		setEnemies.Push("r----", new object[]{ "---r-", "---r-" });
+		setEnemies.Push("--r--", new object[]{ "-r---", "r----" });
+		setEnemies.Push("-----", new object[]{ "-----", "-----" });
+		
+		return setEnemies;
+	}
+	
+	/// <summary>
 	/// Returns the easiest table in this group: 64 rows, counted from the groups below as 3 + 9 + 9
 	/// + 3 + 1 + 1 + 1 + 15 + 2 + 2 + 1 + 7 + 1 + 9. Row N here lines up with row N in the level
 	/// eight to eleven tables, because those tables change slots without adding or removing rows;

@@ -10,6 +10,7 @@
 using System;
 using UnityEngine;
 using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
 
 public partial class Script_GameLogic : MonoBehaviour
 {

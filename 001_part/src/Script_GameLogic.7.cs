@@ -4,7 +4,38 @@ using UnityScript.Lang;
 
 public partial class Script_GameLogic : MonoBehaviour {
     internal sealed partial class m : GenericGenerator<Coroutine> {
+        internal Script_GameLogic ex;
+
+        public m(Script_GameLogic ex) {
+            this.ex = ex;
+        }
+
+        public override System.Collections.Generic.IEnumerator<Coroutine> GetEnumerator() {
+            return new n(ex);
+        }
+
         internal sealed partial class n : GenericGeneratorEnumerator<Coroutine>, System.Collections.IEnumerator {
+            internal Script_GameLogic ex;
+            internal GameObject dg;
+            internal GameObject[] dh;
+            internal int di, dk, dm, dn, dp, dq, dr, ds, du, dv, dy, dz, ea, eg, em;
+            internal string dj, dx, eu;
+            internal UnityScript.Lang.Array dl, ei, ej, ek, el;
+            internal float dw, eo, ev;
+            internal Vector3 eb, ec, en, ew;
+            internal Transform ed;
+            internal Script_Spawn_Despawn ee;
+            internal Script_Enemy_Entgegenkommend ef;
+            internal Mesh eh;
+            internal Vector3[] ep, er;
+            internal int[] eq;
+            internal Vector2[] es;
+            internal MeshFilter et;
+
+            public n(Script_GameLogic ex) {
+                this.ex = ex;
+            }
+
 
             public override bool MoveNext() {
                 switch (_state) {
@@ -418,9 +449,9 @@ public partial class Script_GameLogic : MonoBehaviour {
             }
 
             private bool ApplySponsorTexture() {
-                if ((ex.ScriptStream.adTextureBravotia!= null)) {
-                    ex.BravotiaObjekt1.renderer.material.mainTexture = ex.ScriptStream.adTextureBravotia;
-                    ex.BravotiaObjekt2.renderer.material.mainTexture = ex.ScriptStream.adTextureBravotia;
+                if ((ex.ScriptStream.adTextureBlache!= null)) {
+                    ex.BlacheObjekt1.renderer.material.mainTexture = ex.ScriptStream.adTextureBlache;
+                    ex.BlacheObjekt2.renderer.material.mainTexture = ex.ScriptStream.adTextureBlache;
                 }
                 return LoadPlayerNames();
             }

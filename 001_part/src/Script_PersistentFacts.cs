@@ -7,6 +7,13 @@ public class @Script_PersistentFacts : MonoBehaviour {
 	public int selectedCharacter;
 	public float letztesWasser;
 	public float gesammtWasser;
+	public float maxWater;
+	public int WaterBucketLevel;
+	public int selectedChara;
+	public float currentWater;
+	public int currentLevel;
+	public int difficulty;
+	public int selectedMap;
 	public @Script_PersistentFacts() {
 	}
 

@@ -31,6 +31,8 @@ public class Script_Stream_Image : MonoBehaviour {
 	public bool hasError = false;
 	
 	public int UpdatedPictures = 0 ;
+	public bool isLoading_Background;
+	public bool isOff;
 
 	public  void  Start (){
 		// dont destroy on load ; keep alive  transscene  object

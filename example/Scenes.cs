@@ -1,0 +1,97 @@
+// The scenes of the build settings, as a released build holds them: only the objects and fields the
+// scripts look up, with blank placeholder art and the language files of the main code.
+using System;
+using System.IO;
+using UnityEngine;
+
+public static partial class Scenes
+{
+	public static bool streaming;
+
+	public static void Build(int level)
+	{
+		switch (level)
+		{
+			case 0: Splash(); break;
+			case 9: Changer(); break;
+			default: Debug.Log("scene " + level + " is not in the build"); break;
+		}
+	}
+
+	static GameObject Obj(string name, string tag = null, GameObject parent = null)
+	{
+		var g = new GameObject(name);
+		if (tag != null) g.tag = tag;
+		if (parent != null) g.transform.parent = parent.transform;
+		return g;
+	}
+
+	static GameObject Obj(string name, Vector3 position, string tag = null, GameObject parent = null)
+	{
+		var g = Obj(name, tag, parent);
+		g.transform.localPosition = position;
+		return g;
+	}
+
+	static Texture2D Tex(string name, int width = 64, int height = 64) { return new Texture2D(width, height) { name = name }; }
+
+	static GUISkin Skin(string name) { return new GUISkin { name = name }; }
+
+	static GameObject Camera()
+	{
+		var g = Obj("Main Camera", "MainCamera");
+		g.AddComponent<Camera>();
+		return g;
+	}
+
+	static TextAsset LanguageFile(string file)
+	{
+		return new TextAsset { name = file, text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Languages", file + ".txt")) };
+	}
+
+	static Script_Language Language(string name)
+	{
+		var language = Obj(name).AddComponent<Script_Language>();
+		language.languageStrings = new[] { "en", "de" };
+		language.languageFiles = new[] { LanguageFile("English"), LanguageFile("German") };
+		return language;
+	}
+
+	static Script_Stream_Image Stream(string name)
+	{
+		var stream = Obj(name).AddComponent<Script_Stream_Image>();
+		stream.adTextureWolke = Tex("SponsorCloud");
+		stream.adTextureIcon = Tex("SponsorIcon");
+		stream.adTextureBanner1 = Tex("SponsorInfoLogo");
+		stream.adTextureBanner2 = Tex("SponsorInfoImage");
+		stream.adTextureBlache = Tex("SponsorInGame");
+		stream.adTextureSplash = Tex("SponsorSplash", 480, 320);
+		stream.adTextureSplashWV = Tex("SponsorSplashWV", 480, 320);
+		stream.adTextureBrunnen = Tex("BrunnenBild");
+		return stream;
+	}
+
+	static void Splash()
+	{
+		Camera();
+		Stream("Persistent_Ressource");
+		var splash = Obj("Splashscreen").AddComponent<Script_Splashscreen>();
+		splash.SplashScreen1 = Tex("SplashScreen1", 480, 320);
+		splash.SplashScreen2 = Tex("SplashScreen2", 480, 320);
+		splash.blacklay = Tex("blacklay");
+		splash.whitelay = Tex("whitelay");
+		splash.guiHudle = Skin("guiHudle");
+		splash.Language = Language("Singleton_TextData").gameObject;
+		splash.debug = false;
+		splash.streamingON = streaming;
+		Obj("MusicPlayer").AddComponent<Script_MusicPlayer>();
+		Obj("ScoreSender").AddComponent<Script_ScoreSender>();
+		Obj("FileAccess").AddComponent<Script_FileAccess>();
+	}
+
+	static void Changer()
+	{
+		Camera();
+		Obj("Changer").AddComponent<Script_Changer>();
+	}
+}
