@@ -13,10 +13,25 @@ public static partial class Scenes
 		switch (level)
 		{
 			case 0: Splash(); break;
+			case 1: MainMenu(); break;
+			case 2: Selection(); break;
+			case 3: Story(); break;
+			case 4: Level(0); break;
+			case 5: Level(1); break;
+			case 6: AfterLevel(); break;
+			case 7: EndMenu(); break;
+			case 8: MainMenuLater(); break;
 			case 9: Changer(); break;
-			default: Debug.Log("scene " + level + " is not in the build"); break;
 		}
 	}
+
+	static partial void MainMenu();
+	static partial void Selection();
+	static partial void Story();
+	static partial void Level(int character);
+	static partial void AfterLevel();
+	static partial void EndMenu();
+	static partial void MainMenuLater();
 
 	static GameObject Obj(string name, string tag = null, GameObject parent = null)
 	{
