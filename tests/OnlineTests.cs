@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class OnlineTests
+{
+	static readonly string[] images = { "SponsorCloud", "SponsorIcon", "SponsorInfoLogo", "SponsorInGame", "SponsorSplash", "SponsorSplashWV", "BrunnenBild" };
+
+	[Fact]
+	public void OnlineSplashDownloadsANewSponsorAndAKnownOneIsSkippable()
+	{
+		string data = Play.NewData();
+		Play.Scene(0, 2, data);
+		PlayerPrefs.SetString("CouponCode", "old");
+		PlayerPrefs.SetFloat("WaterTotal", 50f);
+		string log = Play.Scene(0, 260, data, Server.Url(), "20 touch 240 160", "21 release", "30 show", "255 show");
+		Assert.All(images, i => Assert.True(File.Exists(Path.Combine(data, i + ".png")), i));
+		Assert.Equal("Sponsor A", PlayerPrefs.GetString("SponsorName"));
+		Assert.Equal("7", PlayerPrefs.GetString("SponsorID"));
+		Assert.Equal("k7a", PlayerPrefs.GetString("SponsorIDKey"));
+		Assert.Equal("sponsorA", PlayerPrefs.GetString("OrdnerName"));
+		Assert.Equal(500f, PlayerPrefs.GetFloat("CouponMaximum"));
+		Assert.Equal("http://sponsor.example/well", PlayerPrefs.GetString("BrunnenURL"));
+		Assert.Equal(0, PlayerPrefs.GetInt("KesselLevel"));
+		Assert.Equal(0f, PlayerPrefs.GetFloat("WaterTotal"));
+		Assert.False(PlayerPrefs.HasKey("CouponCode"));
+		Assert.Equal("Every litre helps to build a well.", PlayerPrefs.GetString("IntroTextWV"));
+		Assert.Equal("You lost the water. Try again!", Play.Find<Script_Language>("Singleton_TextData").prTextAssets[16]);
+		var shows = log.Split("--- GUI of frame ");
+		Assert.Contains("[SponsorSplashWV]", shows[1]);
+		Assert.Contains("[SponsorSplash]", shows[2]);
+
+		log = Play.Scene(0, 40, data, Server.Url(), "10 touch 240 160", "11 release", "12 show", "20 touch 240 160");
+		Assert.Contains("[SponsorSplash]", log.Split("--- GUI of frame ")[1]);
+		Assert.Contains("LoadLevel 1", log);
+	}
+
+	[Fact]
+	public void ImagesThatAreNoPngSetHasErrorAndKeepTheOldSponsor()
+	{
+		string data = Play.NewData();
+		Play.Scene(0, 20, data, Server.Url("--not-png"));
+		Assert.True(Play.Find<Script_Stream_Image>("Persistent_Ressource").hasError);
+		Assert.Empty(Directory.GetFiles(data, "*.png"));
+		Assert.Equal("The sponsor", PlayerPrefs.GetString("SponsorName"));
+		Assert.Equal("", PlayerPrefs.GetString("SponsorID"));
+	}
+
+	[Fact]
+	public void WithTheServerDownTheSplashTakesItsOfflinePath()
+	{
+		string data = Play.NewData();
+		string log = Play.Scene(0, 520, data, Server.Down, "300 show");
+		Assert.Equal("The sponsor", PlayerPrefs.GetString("SponsorName"));
+		Assert.Equal("INT", PlayerPrefs.GetString("YourCountry"));
+		Assert.Contains("[SplashScreen2]", log);
+		Assert.Contains("LoadLevel 1", log);
+	}
+}

@@ -1,0 +1,25 @@
+// Starts the game-server stand-in on a free local port for the online tests; it ends with the test run.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+
+public static class Server
+{
+	static readonly Dictionary<string, string> running = new Dictionary<string, string>();
+
+	// A port where nothing listens: the server is down.
+	public const string Down = "http://127.0.0.1:1";
+
+	public static string Url(string option = "")
+	{
+		string url;
+		if (running.TryGetValue(option, out url)) return url;
+		var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "GameServer.dll") + " --port 0 " + option)
+		{ RedirectStandardOutput = true, UseShellExecute = false };
+		var p = Process.Start(info);
+		AppDomain.CurrentDomain.ProcessExit += (s, e) => p.Kill();
+		string line = p.StandardOutput.ReadLine();
+		return running[option] = line.Substring(line.IndexOf("http")).TrimEnd('/');
+	}
+}
