@@ -77,5 +77,6 @@ public static class Program
 	{
 		output.WriteLine("--- GUI of frame " + frame);
 		foreach (var call in GUI.calls) output.WriteLine("  " + call);
+		foreach (var t in Engine.All.Where(g => g.active).Select(g => g.GetComponent<GUIText>()).Where(t => t != null && t.enabled)) output.WriteLine("  GUIText " + t.name + " \"" + t.text + "\"");
 	}
 }
