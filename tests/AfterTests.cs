@@ -6,7 +6,7 @@ using Xunit;
 public class AfterTests
 {
 	// What the level (and scene 0) leave in the prefs before scene 6 or 7.
-	static string Data(float water, int chara, string mail = null)
+	internal static string Data(float water, int chara, string mail = null)
 	{
 		string data = Play.NewData();
 		Engine.Reset(data, null);
@@ -18,7 +18,7 @@ public class AfterTests
 		return data;
 	}
 
-	static readonly string[] taps = { "10 touch 240 160", "11 release", "20 touch 240 160", "21 release", "30 touch 240 160", "31 release", "40 touch 240 160", "41 release" };
+	internal static readonly string[] taps = { "10 touch 240 160", "11 release", "20 touch 240 160", "21 release", "30 touch 240 160", "31 release", "40 touch 240 160", "41 release" };
 
 	[Fact]
 	public void AfterLevelCountsTheWaterAsksForNameAndMailSendsTheScoreAndReplays()

@@ -57,4 +57,23 @@ public class OnlineTests
 		Assert.Contains("[SplashScreen2]", log);
 		Assert.Contains("LoadLevel 1", log);
 	}
+
+	[Fact]
+	public void ScoreSenderTakesTheServersTotalAddsEachGameAndAsksForTheCouponPastTheMaximum()
+	{
+		string data = AfterTests.Data(1.5f, 1, "bo@example.org");
+		PlayerPrefs.SetFloat("CouponMaximum", 2f);
+		var game = AfterTests.taps.Concat(new[] { "600 prefs", "610 click 240 190" }).ToArray();
+		string log = Play.Process(6, 620, data, Server.Url(), game);
+		Assert.Contains("sending.text1.5", log);
+		Assert.DoesNotContain("get coupon", log);
+		Assert.Contains("LoadLevel 0", log);
+
+		Engine.Reset(data, null);
+		PlayerPrefs.SetFloat("currentWater", 1f);
+		log = Play.Process(6, 620, data, Server.Url(), game);
+		Assert.Contains("sending.text2.5", log);
+		Assert.Contains("javabridge: get coupon", log);
+		Assert.Contains("pref WaterTotal = 2.5", log);
+	}
 }
