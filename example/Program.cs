@@ -30,7 +30,7 @@ public static class Program
 		if (input != null)
 			foreach (var line in File.ReadAllLines(input))
 			{
-				var parts = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+				var parts = line.Trim().Split(new[] { ' ' }, 5, StringSplitOptions.RemoveEmptyEntries);
 				if (parts.Length < 2 || parts[0].StartsWith("#")) continue;
 				int frame = int.Parse(parts[0]);
 				if (!commands.ContainsKey(frame)) commands[frame] = new List<string[]>();
@@ -67,7 +67,7 @@ public static class Program
 			case "touch": Engine.Touch(F(c[1]), F(c[2])); break;
 			case "release": Engine.Release(); break;
 			case "click": Engine.Click(F(c[1]), F(c[2])); break;
-			case "type": Engine.Type(F(c[1]), F(c[2]), c.Length > 3 ? c[3].Split(new[] { ' ' }, 2)[1] : ""); break;
+			case "type": Engine.Type(F(c[1]), F(c[2]), c.Length > 3 ? c[3] : ""); break;
 			case "key": Engine.Key((KeyCode)Enum.Parse(typeof(KeyCode), c[1])); break;
 			case "tilt": Engine.Tilt(F(c[1])); break;
 		}
