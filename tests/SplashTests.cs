@@ -9,7 +9,7 @@ public class SplashTests
 	public void OfflineSplashSetsFirstRunPrefsShowsBothScreensAndLoadsTheMenu()
 	{
 		string data = Play.NewData();
-		string log = Play.Scene(0, 520, data, null, "2 show", "10 touch 240 160", "11 release", "20 show", "300 show", "520 prefs");
+		string log = Play.Scene(0, 502, data, null, "2 show", "10 touch 240 160", "11 release", "20 show", "300 show", "502 prefs");
 		var shows = log.Split("--- GUI of frame ");
 		Assert.Contains("[SponsorSplashWV]", shows[1]);
 		Assert.Contains("[SponsorSplashWV]", shows[2]);
