@@ -37,7 +37,7 @@ public class AfterTests
 		Assert.Equal("anna@example.org", PlayerPrefs.GetString("eMail"));
 		Assert.Contains("ScoreSender -- SendData()", log);
 		Assert.Contains("StoryTeller2 1 10", log);
-		Assert.EndsWith("LoadLevel 4", log.Trim());
+		Assert.Equal(new[] { 6, 4 }, Play.Loads(log).Take(2));
 	}
 
 	[Fact]
@@ -50,7 +50,7 @@ public class AfterTests
 		Assert.DoesNotContain("TextField", log);
 		Assert.Contains("ScoreSender -- SendData()", log);
 		Assert.DoesNotContain("get coupon", log);
-		Assert.EndsWith("LoadLevel 1", log.Trim());
+		Assert.Equal(new[] { 6, 1 }, Play.Loads(log).Take(2));
 	}
 
 	[Fact]
@@ -60,8 +60,8 @@ public class AfterTests
 		string log = Play.Scene(7, 12, data, null, "2 show", "10 click 150 160");
 		Assert.Contains("Label (140, 40, 200, 40) \"Level Geschafft\"", log);
 		Assert.Contains("\"3 Liter Wasser\"", log);
-		Assert.EndsWith("LoadLevel 5", log.Trim());
-		Assert.EndsWith("LoadLevel 8", Play.Scene(7, 6, data, null, "5 click 320 160").Trim());
+		Assert.Equal(new[] { 7, 5 }, Play.Loads(log).Take(2));
+		Assert.Equal(new[] { 7, 8 }, Play.Loads(Play.Scene(7, 6, data, null, "5 click 320 160")));
 	}
 
 	[Fact]

@@ -161,11 +161,11 @@ public class MenuTests
 		Assert.Contains("[Story1]", Gui(log, 2));
 		Assert.Contains("[Story2K]", Gui(log, 12));
 		Assert.Contains("[Story3]", Gui(log, 265));
-		Assert.EndsWith("LoadLevel 5\n", log);
+		Assert.Equal(new[] { 3, 5 }, Play.Loads(log).Take(2));
 		Assert.Equal("", PlayerPrefs.GetString("PlayerNames", null));
 		log = Play.Scene(3, 753, null, null, "740 show");
 		Assert.Contains("[Story3]", Gui(log, 740));
-		Assert.EndsWith("LoadLevel 4\n", log);
+		Assert.Equal(new[] { 3, 4 }, Play.Loads(log).Take(2));
 	}
 
 	[Fact]
@@ -174,10 +174,7 @@ public class MenuTests
 		string log = Play.Scene(0, 860, null, null, "530 touch 20 20", "531 release", "650 touch 325 160", "651 release", "690 touch 240 160", "691 release",
 			"760 touch 240 160", "761 release", "770 touch 240 160", "771 release", "780 touch 350 160", "781 release", "790 touch 350 160", "791 release",
 			"850 touch 240 160", "851 release", "855 touch 240 160", "856 release", "860 touch 240 160", "861 release");
-		Assert.Contains("LoadLevel 1", log);
-		Assert.Contains("LoadLevel 2", log);
-		Assert.Contains("LoadLevel 3", log);
-		Assert.EndsWith("LoadLevel 4\n", log);
+		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Play.Loads(log).Take(5));
 		Assert.Null(GameObject.Find("MusicPlayer"));
 		Assert.Equal(2, GameObject.FindWithTag("neu_Selection").GetComponent<Script_PersistentFacts>().levelPath);
 	}

@@ -41,5 +41,8 @@ public static class Play
 		}
 	}
 
+	// The scenes the run loaded, in order.
+	public static int[] Loads(string log) { return log.Split('\n').Where(l => l.StartsWith("LoadLevel ")).Select(l => int.Parse(l.Substring(10))).ToArray(); }
+
 	public static T Find<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 }
