@@ -110,7 +110,7 @@ public class MenuTests
 	}
 
 	// Scene 8 after the fly-in: well 258 105 (then 240 104), face 342 160, then gifts 272 215 (then 238 215).
-	static readonly string[] LaterGifts = In(FlyIn, "120 touch 258 105", "121 release", "160 touch 240 104", "161 release", "170 touch 10 160", "171 release",
+	internal static readonly string[] LaterGifts = In(FlyIn, "120 touch 258 105", "121 release", "160 touch 240 104", "161 release", "170 touch 10 160", "171 release",
 		"180 touch 342 160", "181 release", "220 touch 272 215", "221 release", "260 touch 238 215", "261 release");
 
 	[Fact]

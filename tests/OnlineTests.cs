@@ -76,4 +76,51 @@ public class OnlineTests
 		Assert.Contains("javabridge: get coupon", log);
 		Assert.Contains("pref WaterTotal = 2.5", log);
 	}
+
+	[Fact]
+	public void LaterMenuOnlineFetchesWaterTopTenHistoryAndWellInfoAndShowsTheSavedSponsorImages()
+	{
+		string data = Play.NewData();
+		Play.Scene(0, 20, data, Server.Url());
+		PlayerPrefs.SetFloat("WaterTotal", 50f);
+		Application.LoadLevel(8);
+		for (int i = 0; i < 5; i++) Engine.Frame();
+		var menu = Play.Find<Script_Mainmenuscene>("MasterObject");
+		Assert.Equal("SponsorInfoLogo", menu.Sponsor1.name);
+		Assert.Equal("SponsorCloud", menu.Wolke.renderer.material.mainTexture.name);
+		Assert.Equal("BrunnenBild", menu.BrunnenStatus.name);
+		Assert.Equal(0f, PlayerPrefs.GetFloat("WaterTotal"));
+
+		string log = Play.Scene(8, 270, data, Server.Url(), MenuTests.LaterGifts);
+		Assert.StartsWith("Amani\nBruno", PlayerPrefs.GetString("TopTen2"));
+		Assert.Equal("Sponsor A", PlayerPrefs.GetString("HistorySponsorNames"));
+		Assert.Equal("Invite your friends and fill the well!", PlayerPrefs.GetString("HistoryCTA"));
+		Assert.Equal("The first well is half built.", PlayerPrefs.GetString("BrunnenNews"));
+		Assert.Contains("MAIN: DER PHP LOKALISATION TEXT", log);
+
+		log = Play.Scene(8, 270, data, Server.Down, MenuTests.LaterGifts);
+		Assert.Equal("Sponsor A", PlayerPrefs.GetString("HistorySponsorNames"));
+		Assert.DoesNotContain("MAIN: DER PHP LOKALISATION TEXT", log);
+	}
+
+	[Fact]
+	public void StoryOnlineStoresThePlayerNames()
+	{
+		Play.Scene(3, 5, null, Server.Url());
+		Assert.StartsWith("Amani#Bruno#", PlayerPrefs.GetString("PlayerNames"));
+		Assert.True(PlayerPrefs.GetString("PlayerNames").Split('#').Length >= 20);
+	}
+
+	[Fact]
+	public void MainMenuOnlineTakesTheWaterAndWellPercentageFromTheServer()
+	{
+		string data = Play.NewData();
+		Play.Scene(9, 0, data);
+		PlayerPrefs.SetFloat("WaterTotal", 633f);
+		Play.Scene(1, 3, data, Server.Url());
+		var menu = Play.Find<MainMenuScene>("MasterObject");
+		Assert.Equal(0f, PlayerPrefs.GetFloat("WaterTotal"));
+		Assert.Equal(0, menu.numberOfBricks);
+		Assert.InRange(PlayerPrefs.GetFloat("TotalPercent"), 0.01f, 1f);
+	}
 }
