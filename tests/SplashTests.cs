@@ -34,8 +34,8 @@ public class SplashTests
 	[Fact]
 	public void LanguageFollowsTheSystemLanguageAndLetsTextPrefsOverride()
 	{
-		string was = Environment.GetEnvironmentVariable("LANG");
-		Environment.SetEnvironmentVariable("LANG", "de_DE.UTF-8");
+		string was = Environment.GetEnvironmentVariable("LC_ALL");
+		Environment.SetEnvironmentVariable("LC_ALL", "de_DE.UTF-8");
 		try
 		{
 			string data = Play.NewData();
@@ -57,7 +57,7 @@ public class SplashTests
 			Assert.Equal("Neuer Brunnen", language.prTextAssets[9]);
 			Assert.NotEqual("", language.prTextAssets[10]);
 		}
-		finally { Environment.SetEnvironmentVariable("LANG", was); }
+		finally { Environment.SetEnvironmentVariable("LC_ALL", was); }
 	}
 
 	[Fact]
@@ -65,5 +65,23 @@ public class SplashTests
 	{
 		string log = Play.Scene(9, 2);
 		Assert.Equal(new[] { "LoadLevel 9", "LoadLevel 1" }, log.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("LoadLevel")).ToArray());
+	}
+
+	[Fact]
+	public void NativeBridgeSetsTheDataDirAndTheLanguageKeyFromTheSystemLanguage()
+	{
+		string was = Environment.GetEnvironmentVariable("LC_ALL");
+		try
+		{
+			foreach (var pair in new[] { "fr_CH:fr", "it_IT:it", "es_ES:en", "en_GB:en" })
+			{
+				Environment.SetEnvironmentVariable("LC_ALL", pair.Split(':')[0]);
+				string data = Play.NewData();
+				Play.Scene(0, 3, data);
+				Assert.Equal(pair.Split(':')[1], PlayerPrefs.GetString("YourLanguageKey"));
+				Assert.Equal(data, PlayerPrefs.GetString("DATA_DIR"));
+			}
+		}
+		finally { Environment.SetEnvironmentVariable("LC_ALL", was); }
 	}
 }
