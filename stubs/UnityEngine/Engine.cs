@@ -61,6 +61,14 @@ namespace UnityEngine
 		internal static List<Collider> Colliders() { return Live().SelectMany(g => g.components).OfType<Collider>().Where(c => c.Live).ToList(); }
 		internal static void Register(GameObject g) { objects.Add(g); }
 
+		// A prefab: an asset kept out of the scene (not found, no messages); Instantiate puts active copies in.
+		internal static void Prefab(GameObject g)
+		{
+			objects.Remove(g);
+			toAwake.RemoveAll(b => b.gameObject == g);
+			foreach (Transform child in g.transform.children) Prefab(child.gameObject);
+		}
+
 		internal static void Added(Component c)
 		{
 			var b = c as MonoBehaviour;
@@ -175,11 +183,14 @@ namespace UnityEngine
 			var cols = Colliders();
 			var now = new HashSet<long>();
 			var enter = new List<Collider[]>();
+			var min = new Vector3[cols.Count];
+			var max = new Vector3[cols.Count];
+			for (int i = 0; i < cols.Count; i++) cols[i].Bounds(out min[i], out max[i]);
 			for (int i = 0; i < cols.Count; i++)
 				for (int j = i + 1; j < cols.Count; j++)
 				{
 					Collider a = cols[i], b = cols[j];
-					if (a.transform.root == b.transform.root || !Physics.Overlap(a, b)) continue;
+					if (Apart(min[i], max[i], min[j], max[j]) || a.transform.root == b.transform.root || !Physics.Overlap(a, b)) continue;
 					long key = Math.Min(a.GetInstanceID(), b.GetInstanceID()) * 1000000007L + Math.Max(a.GetInstanceID(), b.GetInstanceID());
 					now.Add(key);
 					if (!overlapping.Contains(key)) enter.Add(new[] { a, b });
@@ -190,6 +201,13 @@ namespace UnityEngine
 				foreach (var b in pair[0].gameObject.components.OfType<MonoBehaviour>().Where(x => x.enabled).ToList()) Send(b, "OnTriggerEnter", pair[1]);
 				foreach (var b in pair[1].gameObject.components.OfType<MonoBehaviour>().Where(x => x.enabled).ToList()) Send(b, "OnTriggerEnter", pair[0]);
 			}
+		}
+
+		static bool Apart(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax)
+		{
+			for (int k = 0; k < 3; k++)
+				if (amax[k] < bmin[k] || amin[k] > bmax[k]) return true;
+			return false;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
@@ -351,7 +369,7 @@ namespace UnityEngine
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (!engine && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
-					if (f.IsNotSerialized) continue;
+					if (f.IsNotSerialized || f.IsInitOnly) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 			}
