@@ -32,7 +32,7 @@ public static partial class Scenes
 	{
 		var clip = new AnimationClip { length = length };
 		clip.AddKey(0, Vector3.zero, Quaternion.Euler(0, 0, from));
-		if (from != to) clip.AddKey(length, Vector3.zero, Quaternion.Euler(0, 0, to));
+		clip.AddKey(length, Vector3.zero, Quaternion.Euler(0, 0, to));
 		return clip;
 	}
 
@@ -146,7 +146,7 @@ public static partial class Scenes
 		// The carrier: its holder is moved sideways, it leans (HinHer) and carries the bucket.
 		var holder = Obj("Traeger", null, dummy);
 		var carrier = Shape(character == 0 ? "Frau" : "Kind", holder, Vector3.zero, "Spieler", 0.8f);
-		Clips(carrier, "HinHer", Lean(1, 45, -45), "Hit", Lean(0.5f, 0, 0), "Idle", Lean(1, 0, 0));
+		Clips(carrier, "HinHer", Lean(1, 45, -45), "Hit", new AnimationClip { length = 0.5f }, "Idle", new AnimationClip());
 		carrier.AddComponent<Script_Mainchar>();
 		Obj("FrauHight", new Vector3(0, 1.7f, 0), null, carrier);
 		foreach (var feet in character == 0 ? new[] { "RumpfMirrorAngepasst" } : new[] { "RumpfMirror.1", "OberkoerperMirror.1" })
