@@ -133,7 +133,6 @@ public static partial class Scenes
 		var walk = dummy.AddComponent<Script_Pathdummy>();
 		walk.targ = target.transform;
 		walk.levelPathClips = routeNames;
-		walk.walkingSpeed = 1.3f;
 		game.pathDummyTarget = target.transform;
 
 		var camera = Camera();
@@ -164,7 +163,6 @@ public static partial class Scenes
 		water.waterEmitterCenter = Obj("WaterEmitterCenter", new Vector3(0, 1, 0), null, bucketParent).transform;
 		foreach (var e in new[] { water.waterEmitterLeft, water.waterEmitterRight, water.waterEmitterCenter }) e.gameObject.AddComponent<ParticleEmitter>();
 		game.KesselScript = water;
-		game.Kessel = bucket;
 
 		var vignette = Obj("Vignette").AddComponent<Script_Vignette>();
 		vignette.WDWGuiStyle = game.WDWGuiStyle;

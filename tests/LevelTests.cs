@@ -34,6 +34,8 @@ public class LevelTests
 		Assert.Equal(67, clones.Length);
 		Assert.Contains(clones, g => !g.active);
 		Assert.Contains(clones, g => g.active);
+		Assert.All(Clones("Entgegenkommend"), g => Assert.Equal(0f, g.transform.position.y));
+		Assert.All(Clones("Stein"), g => Assert.Equal(-1f, g.transform.position.y));
 		var mesh = Play.Find<MeshFilter>("PathObj").mesh;
 		Assert.Equal(3 * 204, mesh.vertices.Length);
 		Assert.Equal(3 * 99 * 6, mesh.triangles.Length);
