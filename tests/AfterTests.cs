@@ -99,4 +99,17 @@ public class AfterTests
 		files.waterHighscore(4f);
 		Assert.Equal(4f, PlayerPrefs.GetFloat("WaterHighscore"));
 	}
+
+	[Fact]
+	public void MusicPlayerComesAlongFollowingTheCameraAndGoesWhenALevelLoads()
+	{
+		Play.Scene(0, 520);
+		Assert.Equal(1, Application.loadedLevel);
+		var music = GameObject.Find("MusicPlayer");
+		Assert.Equal(GameObject.Find("Main Camera").transform.position, music.transform.position);
+		Application.LoadLevel(4);
+		Engine.Frame();
+		Engine.Frame();
+		Assert.False(music);
+	}
 }
