@@ -208,9 +208,14 @@ namespace UnityEngine
 			}
 			Vector3 amin, amax;
 			a.Bounds(out amin, out amax);
+			return !Apart(amin, amax, min, max);
+		}
+
+		internal static bool Apart(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax)
+		{
 			for (int k = 0; k < 3; k++)
-				if (amax[k] < min[k] || amin[k] > max[k]) return false;
-			return true;
+				if (amax[k] < bmin[k] || amin[k] > bmax[k]) return true;
+			return false;
 		}
 	}
 

@@ -190,7 +190,7 @@ namespace UnityEngine
 				for (int j = i + 1; j < cols.Count; j++)
 				{
 					Collider a = cols[i], b = cols[j];
-					if (Apart(min[i], max[i], min[j], max[j]) || a.transform.root == b.transform.root || !Physics.Overlap(a, b)) continue;
+					if (Physics.Apart(min[i], max[i], min[j], max[j]) || a.transform.root == b.transform.root || !Physics.Overlap(a, b)) continue;
 					long key = Math.Min(a.GetInstanceID(), b.GetInstanceID()) * 1000000007L + Math.Max(a.GetInstanceID(), b.GetInstanceID());
 					now.Add(key);
 					if (!overlapping.Contains(key)) enter.Add(new[] { a, b });
@@ -201,13 +201,6 @@ namespace UnityEngine
 				foreach (var b in pair[0].gameObject.components.OfType<MonoBehaviour>().Where(x => x.enabled).ToList()) Send(b, "OnTriggerEnter", pair[1]);
 				foreach (var b in pair[1].gameObject.components.OfType<MonoBehaviour>().Where(x => x.enabled).ToList()) Send(b, "OnTriggerEnter", pair[0]);
 			}
-		}
-
-		static bool Apart(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax)
-		{
-			for (int k = 0; k < 3; k++)
-				if (amax[k] < bmin[k] || amin[k] > bmax[k]) return true;
-			return false;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
