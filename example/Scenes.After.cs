@@ -14,14 +14,8 @@ public static partial class Scenes
 		Camera();
 		var teller = Obj("Storyteller").AddComponent<Script_Storyteller2>();
 		teller.gameSkin = Skin("gameSkin");
-		teller.Story1 = Tex("Story1", 480, 320);
-		teller.Story2F = Tex("Story2F", 480, 320);
-		teller.Story2K = Tex("Story2K", 480, 320);
-		teller.Story25 = Tex("Story25", 480, 320);
-		teller.Story3F = Tex("Story3F", 480, 320);
-		teller.Story3K = Tex("Story3K", 480, 320);
-		teller.blacklay = Tex("blacklay");
-		teller.overlay = Tex("overlay");
+		Art(teller, "Story1 Story2F Story2K Story25 Story3F Story3K", 480, 320);
+		Art(teller, "blacklay overlay");
 		teller.WaterIcon1 = Tex("WaterIcon1", 24, 24);
 		teller.WaterIcon2 = Tex("WaterIcon2", 24, 32);
 		teller.WaterIcon3 = Tex("WaterIcon3", 32, 32);

@@ -106,11 +106,7 @@ public static partial class Scenes
 		game.Brownlay = Tex("Brownlay");
 		game.LooseImage = Tex("LooseImage", 256, 128);
 		game.NewTachoBG = Tex("NewTachoBG", 100, 130);
-		game.NewTacho1 = Tex("NewTacho1", 40, 40);
-		game.NewTacho2 = Tex("NewTacho2", 40, 40);
-		game.NewTacho3 = Tex("NewTacho3", 40, 40);
-		game.NewTachoPlus = Tex("NewTachoPlus", 40, 40);
-		game.NewTachoMinus = Tex("NewTachoMinus", 40, 40);
+		Art(game, "NewTacho1 NewTacho2 NewTacho3 NewTachoPlus NewTachoMinus", 40, 40);
 
 		var selected = Obj("selected_Objects", "neu_Selection").AddComponent<Script_PersistentFacts>();
 		selected.selectedChara = character;

@@ -8,11 +8,6 @@ public static partial class Scenes
 	const string MenuIcons = "IconSpiel LabelSpiel 44 0 0;IconWorldVision LabelWorldVision 21.5 -25 1;IconWater LabelStatistik 331.5 0 2;IconSponsor LabelSponsor 60.5 25 3;"
 		+ "IconHelp LabelHilfe 281.5 0 4;IconAchievement LabelAchievement 151 25 5;IconHighscore LabelHighscore 14.5 25 6;IconFace LabelFace 131 0 8";
 
-	static void Art(object script, string names, int width = 64, int height = 64)
-	{
-		foreach (var name in names.Split(' ')) script.GetType().GetField(name).SetValue(script, Tex(name, width, height));
-	}
-
 	static Vector3 OnGlobe(float angle, float latitude, float radius)
 	{
 		float a = angle * Mathf.Deg2Rad, l = latitude * Mathf.Deg2Rad;

@@ -50,6 +50,12 @@ public static partial class Scenes
 
 	static Texture2D Tex(string name, int width = 64, int height = 64) { return new Texture2D(width, height) { name = name }; }
 
+	// Blank pictures for the script's texture fields of these names.
+	static void Art(object script, string names, int width = 64, int height = 64)
+	{
+		foreach (var name in names.Split(' ')) script.GetType().GetField(name).SetValue(script, Tex(name, width, height));
+	}
+
 	static GUISkin Skin(string name) { return new GUISkin { name = name }; }
 
 	static GameObject Camera()
