@@ -176,4 +176,19 @@ public class LevelTests
 		log = Level(4, 0, 0, 440, tilts.Concat(new[] { "440 touch 240 160" }).ToArray());
 		Assert.EndsWith("LoadLevel 9", log.Trim());
 	}
+
+	[Fact]
+	public void EveryRouteTableHoldsSixtyFourRowsOfThreeFiveLanePatterns()
+	{
+		Play.Scene(9, 0);
+		var logic = new GameObject("Tables").AddComponent<Script_GameLogic>();
+		var tables = typeof(Script_GameLogic).GetMethods().Where(m => m.Name.StartsWith("setEnemiesPath") && m.Name.Contains("Dif")).ToArray();
+		Assert.Equal(33, tables.Length);
+		foreach (var table in tables)
+		{
+			var patterns = (string[])((UnityScript.Lang.Array)table.Invoke(logic, null)).ToBuiltin(typeof(string));
+			Assert.Equal(192, patterns.Length);
+			Assert.All(patterns, p => Assert.Equal(5, p.Length));
+		}
+	}
 }

@@ -123,4 +123,16 @@ public class OnlineTests
 		Assert.Equal(0, menu.numberOfBricks);
 		Assert.InRange(PlayerPrefs.GetFloat("TotalPercent"), 0.01f, 1f);
 	}
+
+	[Fact]
+	public void LevelAfterAnOnlineSplashShowsTheStreamedSponsorPictureOnTheBanners()
+	{
+		Play.Scene(0, 20, null, Server.Url());
+		Application.LoadLevel(4);
+		for (int i = 0; i < 5; i++) Engine.Frame();
+		var logic = Play.Find<Script_GameLogic>("GameLogic");
+		Assert.Equal("SponsorInGame", logic.BlacheObjekt2.renderer.material.mainTexture.name);
+		Assert.NotNull(logic.BlacheObjekt1.GetComponent<Script_Stream_Mesh_Logic>());
+		Assert.Same(Play.Find<Script_Stream_Image>("Persistent_Ressource").adTextureBlache, logic.BlacheObjekt1.renderer.material.mainTexture);
+	}
 }
