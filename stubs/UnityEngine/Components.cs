@@ -79,7 +79,6 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit;
 		public Vector3 worldVelocity;
 		public int emitted;
 		public void Emit() { emitted++; }
@@ -135,7 +134,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
 		public Transform transform { get { return collider.transform; } }
 	}
@@ -152,7 +150,7 @@ namespace UnityEngine
 			{
 				float d;
 				if (!Hits(ray, c, out d) || d > distance || d >= hit.distance) continue;
-				hit = new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) };
+				hit = new RaycastHit { collider = c, distance = d };
 			}
 			return hit.collider != null;
 		}
@@ -312,8 +310,6 @@ namespace UnityEngine
 		}
 
 		public AnimationClip GetClip(string name) { var s = this[name]; return s == null ? null : s.clip; }
-		public bool isPlaying { get { return states.Any(s => s.enabled); } }
-		public bool IsPlaying(string name) { var s = this[name]; return s != null && s.enabled; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
 
@@ -330,16 +326,11 @@ namespace UnityEngine
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fadeLength) { Play(name); }
 
-		public void Blend(string name, float targetWeight, float fadeLength)
+		public void Blend(string name)
 		{
 			var s = this[name];
-			if (s == null) return;
-			s.enabled = true; s.weight = targetWeight;
+			if (s != null) s.enabled = true;
 		}
-
-		public void Blend(string name) { Blend(name, 1f, 0.3f); }
-
-		public void Stop() { foreach (var s in states) { s.enabled = false; s.time = 0; } }
 
 		// Puts the transform in the pose of every enabled state at its time.
 		public void Sample()

@@ -126,17 +126,17 @@ namespace UnityEngine
 			Input.current.Clear();
 			if (touchDown && releaseEvent)
 			{
-				Input.current.Add(new Touch { position = touchFrom, phase = TouchPhase.Ended, tapCount = 1 });
+				Input.current.Add(new Touch { position = touchFrom, phase = TouchPhase.Ended });
 				touchDown = false;
 			}
 			else if (touchEvent)
 			{
-				var t = new Touch { position = touchPos, phase = touchDown ? TouchPhase.Moved : TouchPhase.Began, deltaPosition = touchDown ? touchPos - touchFrom : Vector2.zero, tapCount = 1 };
+				var t = new Touch { position = touchPos, phase = touchDown ? TouchPhase.Moved : TouchPhase.Began, deltaPosition = touchDown ? touchPos - touchFrom : Vector2.zero };
 				Input.current.Add(t);
 				touchDown = true; touchFrom = touchPos;
 				Input.mousePosition = new Vector3(touchPos.x, touchPos.y, 0);
 			}
-			else if (touchDown) Input.current.Add(new Touch { position = touchFrom, phase = TouchPhase.Stationary, tapCount = 1 });
+			else if (touchDown) Input.current.Add(new Touch { position = touchFrom, phase = TouchPhase.Stationary });
 			touchEvent = releaseEvent = false;
 		}
 

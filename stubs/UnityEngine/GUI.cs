@@ -16,26 +16,14 @@ namespace UnityEngine
 		public GUIContent(Texture image) { this.image = image; }
 	}
 
-	public class GUIStyleState
-	{
-		public Color textColor = Color.white;
-		public Texture2D background;
-	}
-
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
 	public class GUIStyle
 	{
 		public string name = string.Empty;
-		public int fontSize;
-		public bool wordWrap;
-		public TextAnchor alignment;
-		public GUIStyleState normal = new GUIStyleState();
 
 		public GUIStyle() { }
 		public GUIStyle(string name) { this.name = name; }
 
-		public float lineHeight { get { return (fontSize > 0 ? fontSize : 12) + 4; } }
+		public float lineHeight = 16f;
 
 		public float CalcHeight(GUIContent content, float width)
 		{
@@ -132,11 +120,6 @@ namespace UnityEngine
 		}
 	}
 
-	public class GUILayoutOption
-	{
-		internal float? width, height;
-	}
-
 	// Plain layout: areas offset their contents; vertical groups stack down, horizontal groups stack right.
 	public static class GUILayout
 	{
@@ -151,9 +134,6 @@ namespace UnityEngine
 			foreach (var a in areas) { r.x += a.x; r.y += a.y; }
 			return r;
 		}
-
-		public static GUILayoutOption Width(float w) { return new GUILayoutOption { width = w }; }
-		public static GUILayoutOption Height(float h) { return new GUILayoutOption { height = h }; }
 
 		public static void BeginArea(Rect r)
 		{
@@ -198,29 +178,26 @@ namespace UnityEngine
 			Next(Top.horizontal ? along : (float?)null, size);
 		}
 
-		public static void BeginVertical(params GUILayoutOption[] o) { Begin(false); }
-		public static void BeginVertical(GUIStyle style, params GUILayoutOption[] o) { Begin(false); }
+		public static void BeginVertical() { Begin(false); }
+		public static void BeginVertical(GUIStyle style) { Begin(false); }
 		public static void EndVertical() { End(); }
-		public static void BeginHorizontal(params GUILayoutOption[] o) { Begin(true); }
-		public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] o) { Begin(true); }
+		public static void BeginHorizontal() { Begin(true); }
+		public static void BeginHorizontal(GUIStyle style) { Begin(true); }
 		public static void EndHorizontal() { End(); }
 		public static void Space(float pixels) { Next(Top.horizontal ? pixels : (float?)null, Top.horizontal ? 0 : pixels); }
 
-		static void Element(string kind, GUIContent content, GUIStyle style, GUILayoutOption[] options)
+		static void Element(string kind, GUIContent content, GUIStyle style)
 		{
-			float? w = options.Select(o => o.width).FirstOrDefault(v => v != null);
-			float? h = options.Select(o => o.height).FirstOrDefault(v => v != null);
-			if (w == null && content.image != null && Top.horizontal) w = content.image.width;
-			float height = h ?? style.CalcHeight(content, w ?? Top.width);
-			GUI.Record(kind, Next(w, height), content, style);
+			float? w = content.image != null && Top.horizontal ? content.image.width : (float?)null;
+			GUI.Record(kind, Next(w, style.CalcHeight(content, w ?? Top.width)), content, style);
 		}
 
-		public static void Label(string text, params GUILayoutOption[] o) { Element("Label", new GUIContent(text), GUI.skin.label, o); }
-		public static void Label(string text, GUIStyle style, params GUILayoutOption[] o) { Element("Label", new GUIContent(text), style, o); }
-		public static void Label(Texture image, params GUILayoutOption[] o) { Element("Label", new GUIContent(image), GUI.skin.label, o); }
-		public static void Label(Texture image, GUIStyle style, params GUILayoutOption[] o) { Element("Label", new GUIContent(image), style, o); }
-		public static void Box(string text, params GUILayoutOption[] o) { Element("Box", new GUIContent(text), GUI.skin.box, o); }
-		public static void Box(string text, GUIStyle style, params GUILayoutOption[] o) { Element("Box", new GUIContent(text), style, o); }
-		public static void Box(Texture image, GUIStyle style, params GUILayoutOption[] o) { Element("Box", new GUIContent(image), style, o); }
+		public static void Label(string text) { Element("Label", new GUIContent(text), GUI.skin.label); }
+		public static void Label(string text, GUIStyle style) { Element("Label", new GUIContent(text), style); }
+		public static void Label(Texture image) { Element("Label", new GUIContent(image), GUI.skin.label); }
+		public static void Label(Texture image, GUIStyle style) { Element("Label", new GUIContent(image), style); }
+		public static void Box(string text) { Element("Box", new GUIContent(text), GUI.skin.box); }
+		public static void Box(string text, GUIStyle style) { Element("Box", new GUIContent(text), style); }
+		public static void Box(Texture image, GUIStyle style) { Element("Box", new GUIContent(image), style); }
 	}
 }

@@ -163,7 +163,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return children.Count; } }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
