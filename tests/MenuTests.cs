@@ -101,12 +101,11 @@ public class MenuTests
 	[Fact]
 	public void WithStreamingTheSponsorPicturesAreReadFromTheSavedFiles()
 	{
-		string data = Play.NewData();
-		var png = new byte[24] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 120, 0, 0, 0, 90 };
-		foreach (var f in new[] { "SponsorInfoLogo", "SponsorInfoImage", "SponsorCloud", "SponsorIcon" }) System.IO.File.WriteAllBytes(System.IO.Path.Combine(data, f + ".png"), png);
-		Play.Scene(1, 2, data, "http://127.0.0.1:9");
+		string log = Play.Scene(0, 560, null, Server.Url(), "530 touch 240 160", "531 release");
+		Assert.Equal(1, Play.Loads(log).Last());
+		Assert.DoesNotContain("(in MainMenuScene", log);
 		var menu = Play.Find<MainMenuScene>("MasterObject");
-		Assert.Equal(new[] { 120, 90, 120, 120 }, new[] { menu.Sponsor1.width, menu.Sponsor2.height, menu.Wolke.width, menu.Icon.width });
+		Assert.Equal(new[] { 64, 64, 64, 57 }, new[] { menu.Sponsor1.width, menu.Sponsor2.height, menu.Wolke.width, menu.Icon.width });
 	}
 
 	// Scene 8 after the fly-in: well 258 105 (then 240 104), face 342 160, then gifts 272 215 (then 238 215).

@@ -5,7 +5,7 @@ using Xunit;
 
 public class OnlineTests
 {
-	static readonly string[] images = { "SponsorCloud", "SponsorIcon", "SponsorInfoLogo", "SponsorInGame", "SponsorSplash", "SponsorSplashWV", "BrunnenBild" };
+	static readonly string[] images = { "SponsorCloud", "SponsorIcon", "SponsorInfoLogo", "SponsorInfoImage", "SponsorInGame", "SponsorSplash", "SponsorSplashWV", "BrunnenBild" };
 
 	[Fact]
 	public void OnlineSplashDownloadsANewSponsorAndAKnownOneIsSkippable()
@@ -97,6 +97,16 @@ public class OnlineTests
 		Assert.Equal("Invite your friends and fill the well!", PlayerPrefs.GetString("HistoryCTA"));
 		Assert.Equal("The first well is half built.", PlayerPrefs.GetString("BrunnenNews"));
 		Assert.Contains("MAIN: DER PHP LOKALISATION TEXT", log);
+
+		PlayerPrefs.SetString("PlayerName", "Zuri");
+		menu = Play.Find<Script_Mainmenuscene>("MasterObject");
+		menu.StartCoroutine(menu.UpdateNickName());
+		menu.StartCoroutine(menu.UpdateBrunnenPercentage());
+		Engine.Frame();
+		Assert.Contains("Zuri", new WWW("http://server.example/playernames_int.php").text.Split('#'));
+		var percentage = new WWWForm();
+		percentage.AddField("mode", "getPercentage");
+		Assert.Equal(UnityScript.Lang.UnityBuiltins.parseFloat(new WWW("http://server.example/hiscore_int.php", percentage).text), PlayerPrefs.GetFloat("TotalPercent"));
 
 		log = Play.Scene(8, 270, data, Server.Down, MenuTests.LaterGifts);
 		Assert.Equal("Sponsor A", PlayerPrefs.GetString("HistorySponsorNames"));

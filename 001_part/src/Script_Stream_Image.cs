@@ -54,6 +54,7 @@ public class Script_Stream_Image : MonoBehaviour {
 		urlTextureWolke = "http://sponsors.example/images/" + sponsorname + "/cloud.png";
 		urlTextureIcon = "http://sponsors.example/images/" + sponsorname + "/Icon.png";
 		urlTextureBanner1 = "http://sponsors.example/images/" + sponsorname + "/infologo.png";
+		urlTextureBanner2 = "http://sponsors.example/images/" + sponsorname + "/infoimage.png";
 		urlTextureBlache = "http://sponsors.example/images/" + sponsorname + "/ingame.png";
 		if(Screen.width >= 800)
 		{
@@ -72,6 +73,7 @@ public class Script_Stream_Image : MonoBehaviour {
 		yield return StartCoroutine(streamImage (urlTextureWolke, "/SponsorCloud.png" , adTextureWolke));
 		yield return StartCoroutine(streamImage (urlTextureIcon, "/SponsorIcon.png" , adTextureIcon));
 		yield return StartCoroutine(streamImage (urlTextureBanner1, "/SponsorInfoLogo.png" , adTextureBanner1));
+		yield return StartCoroutine(streamImage (urlTextureBanner2, "/SponsorInfoImage.png" , adTextureBanner2));
 		yield return StartCoroutine(streamImage (urlTextureBlache, "/SponsorInGame.png" , adTextureBlache));
 		yield return StartCoroutine(streamImage (urlTextureSplash, "/SponsorSplash.png" , adTextureSplash));
 		yield return StartCoroutine(streamImage (urlTextureSplashWV, "/SponsorSplashWV.png" , adTextureSplashWV));
