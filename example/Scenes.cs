@@ -99,6 +99,7 @@ public static partial class Scenes
 		var splash = Obj("Splashscreen").AddComponent<Script_Splashscreen>();
 		splash.SplashScreen1 = Tex("SplashScreen1", 480, 320);
 		splash.SplashScreen2 = Tex("SplashScreen2", 480, 320);
+		splash.ShowScreen = splash.SplashScreen1;
 		splash.blacklay = Tex("blacklay");
 		splash.whitelay = Tex("whitelay");
 		splash.guiHudle = Skin("guiHudle");

@@ -11,6 +11,7 @@ public class SplashTests
 		string data = Play.NewData();
 		string log = Play.Scene(0, 502, data, null, "2 show", "10 touch 240 160", "11 release", "20 show", "300 show", "502 prefs");
 		var shows = log.Split("--- GUI of frame ");
+		Assert.DoesNotContain("Exception", log);
 		Assert.Contains("[SponsorSplashWV]", shows[1]);
 		Assert.Contains("[SponsorSplashWV]", shows[2]);
 		Assert.Contains("[SplashScreen2]", shows[3]);
