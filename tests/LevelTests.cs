@@ -47,6 +47,13 @@ public class LevelTests
 		Assert.Equal(30f, GameObject.Find("Huette1").transform.eulerAngles.y, 2);
 		Assert.Equal(3, Play.Find<Script_Quests_and_Counter>("GameLogic").questItem1);
 		Assert.Equal(Names.Split('#'), Play.Find<Script_GameLogic>("GameLogic").playerNamesArray);
+		// each route segment's enemies fill its slots from the first
+		var slots = (Transform[])typeof(Script_GameLogic).GetField("enemyList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Play.Find<Script_GameLogic>("GameLogic"));
+		for (int segment = 0; segment < 100; segment++)
+		{
+			var filed = slots.Skip(segment * 40).Take(40).Select(t => t != null).ToArray();
+			Assert.Equal(filed.OrderByDescending(f => f), filed);
+		}
 	}
 
 	[Fact]
@@ -112,6 +119,9 @@ public class LevelTests
 
 		Level(4, 0, 2, 900);
 		Assert.NotEmpty(Clones("Kaktus"));
+
+		Level(4, 0, 1, 1500);
+		Assert.Contains(Clones("Loewe"), g => g.transform.Find("Loewe_Figur").renderer.material.mainTextureOffset.y > 0);
 
 		Level(4, 0, 0, 400);
 		Assert.Contains(Clones("Loewe2"), g => g.transform.Find("Loewe2_Sprung") == null && g.transform.Find("Loewe2_Ziel").renderer.material.mainTextureOffset == Vector2.zero);

@@ -161,8 +161,8 @@ public class MenuTests
 		Assert.Contains("[Story2K]", Gui(log, 12));
 		Assert.Contains("[Story3]", Gui(log, 265));
 		Assert.Equal(new[] { 3, 5 }, Play.Loads(log).Take(2));
-		Assert.Equal("", PlayerPrefs.GetString("PlayerNames", null));
-		log = Play.Scene(3, 753, null, null, "740 show");
+		Assert.False(PlayerPrefs.HasKey("PlayerNames"));
+		log = Play.Scene(3, 753, null, null, "740 show", "753 touch 240 160");
 		Assert.Contains("[Story3]", Gui(log, 740));
 		Assert.Equal(new[] { 3, 4 }, Play.Loads(log).Take(2));
 	}

@@ -48,10 +48,37 @@ public class OnlineTests
 	}
 
 	[Fact]
+	public void ASponsorFieldWithoutPictureStillStreamsTheRestAndAMissingSavedPictureIsNotTakenFromAnother()
+	{
+		string data = Play.NewData();
+		Play.Scene(0, 0, data, Server.Url());
+		Engine.Frame();
+		Play.Find<Script_Stream_Image>("Persistent_Ressource").adTextureBanner2 = null;
+		for (int i = 0; i < 20; i++) Engine.Frame();
+		Assert.All(images, i => Assert.True(File.Exists(Path.Combine(data, i + ".png")), i));
+
+		File.Delete(Path.Combine(data, "SponsorCloud.png"));
+		Application.LoadLevel(8);
+		for (int i = 0; i < 5; i++) Engine.Frame();
+		var menu = Play.Find<Script_Mainmenuscene>("MasterObject");
+		Assert.Equal("SponsorInfoLogo", menu.Sponsor1.name);
+		Assert.Null(menu.Wolke.renderer.material.mainTexture);
+	}
+
+	[Fact]
+	public void ASponsorReplyThatIsNoSponsorLeavesTheSplashOnItsOfflinePath()
+	{
+		string log = Play.Scene(0, 520, null, Server.Answering("Service unavailable"));
+		Assert.Equal("The sponsor", PlayerPrefs.GetString("SponsorName"));
+		Assert.Contains("LoadLevel 1", log);
+	}
+
+	[Fact]
 	public void WithTheServerDownTheSplashTakesItsOfflinePath()
 	{
 		string data = Play.NewData();
 		string log = Play.Scene(0, 520, data, Server.Down, "300 show");
+		Assert.DoesNotContain("Exception", log);
 		Assert.Equal("The sponsor", PlayerPrefs.GetString("SponsorName"));
 		Assert.Equal("INT", PlayerPrefs.GetString("YourCountry"));
 		Assert.Contains("[SplashScreen2]", log);
@@ -132,6 +159,12 @@ public class OnlineTests
 		Assert.Equal(0f, PlayerPrefs.GetFloat("WaterTotal"));
 		Assert.Equal(0, menu.numberOfBricks);
 		Assert.InRange(PlayerPrefs.GetFloat("TotalPercent"), 0.01f, 1f);
+		Assert.Equal(PlayerPrefs.GetFloat("TotalPercent"), menu.percentage);
+
+		PlayerPrefs.SetFloat("WaterTotal", 633f);
+		Play.Scene(1, 3, data, Server.Down);
+		Assert.Equal(633f, PlayerPrefs.GetFloat("WaterTotal"));
+		Assert.Equal(2, Play.Find<MainMenuScene>("MasterObject").numberOfBricks);
 	}
 
 	[Fact]

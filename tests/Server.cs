@@ -3,6 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 
 public static class Server
 {
@@ -21,5 +25,20 @@ public static class Server
 		AppDomain.CurrentDomain.ProcessExit += (s, e) => p.Kill();
 		string line = p.StandardOutput.ReadLine();
 		return running[option] = line.Substring(line.IndexOf("http")).TrimEnd('/');
+	}
+
+	// A server that answers every request with this text and success, as an error page can.
+	public static string Answering(string text)
+	{
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		var listener = new HttpListener();
+		listener.Prefixes.Add(url + "/");
+		listener.Start();
+		byte[] body = Encoding.UTF8.GetBytes(text);
+		new Thread(() => { while (true) using (var response = listener.GetContext().Response) response.OutputStream.Write(body, 0, body.Length); }) { IsBackground = true }.Start();
+		return url;
 	}
 }

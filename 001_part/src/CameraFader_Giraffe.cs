@@ -29,7 +29,7 @@ public class CameraFader_Giraffe : MonoBehaviour {
 			fading = true;
 	}
 	
-	public virtual void  OnGUI (){
+	public virtual void  LateUpdate (){
 		if (fading){
 			float tempAlpha = Grafik1.GetComponent<Renderer>().material.color.a - Time.deltaTime*0.5f;
 			

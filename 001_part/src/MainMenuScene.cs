@@ -750,7 +750,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         if (!(destination <= 180f)) destination = -(360 - destination);
         if (!(destination >= -180f)) destination = -(-360 - destination);
         int rotationTimer = 0;
-        while (rotationTimer <= 20) {
+        while (rotationTimer < 20) {
             globus.transform.Rotate(0, destination / 20f, 0);
             yield return new UnityEngine.WaitForEndOfFrame();
             rotationTimer = checked(rotationTimer + 1);
@@ -765,13 +765,16 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             form.AddField("sponsor", string.Empty + "SponsorA");
             UnityEngine.WWW sending = new UnityEngine.WWW("http://scores.example/wdw/hiscore.php", form);
             yield return sending;
-            UnityEngine.PlayerPrefs.SetFloat("WaterTotal", UnityScript.Lang.UnityBuiltins.parseFloat(sending.text));
+            if (string.IsNullOrEmpty(sending.error)) UnityEngine.PlayerPrefs.SetFloat("WaterTotal", UnityScript.Lang.UnityBuiltins.parseFloat(sending.text));
             UnityEngine.WWWForm form2 = new UnityEngine.WWWForm();
             form2.AddField("mode", "getPercentage");
             form2.AddField("sponsor", string.Empty + "SponsorA");
             UnityEngine.WWW sending2 = new UnityEngine.WWW("http://scores.example/wdw/hiscore.php", form2);
             yield return sending2;
-            UnityEngine.PlayerPrefs.SetFloat("TotalPercent", UnityScript.Lang.UnityBuiltins.parseFloat(sending2.text));
+            if (string.IsNullOrEmpty(sending2.error)) {
+                UnityEngine.PlayerPrefs.SetFloat("TotalPercent", UnityScript.Lang.UnityBuiltins.parseFloat(sending2.text));
+                percentage = UnityEngine.PlayerPrefs.GetFloat("TotalPercent");
+            }
         }
         if (debug) {
             UnityEngine.PlayerPrefs.SetFloat("TotalPercent", 0.345567f);
@@ -799,6 +802,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
     public virtual void ReplaceSponsor(UnityEngine.Texture2D replaceImage, string suffix) {
         string path = UnityEngine.Application.dataPath.Replace("/wegdeswassers.app/Data", "/Documents");
         path = path + suffix;
+        if (!System.IO.File.Exists(path)) return;
         System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
         int length = checked((int)stream.Length);
         byte[] bytes = new byte[length];

@@ -41,7 +41,7 @@ public class Script_Enemy_Lion : MonoBehaviour {
 		if (launched){
 			timecounter += Time.deltaTime;
 			if (stepWalking == 0 && timecounter >= spawntime)
-				stepWalking = 0;
+				stepWalking = 1;
 			Animating();
 			
 			if (stepWalking == 1){

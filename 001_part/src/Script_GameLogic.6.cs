@@ -56,7 +56,7 @@ public partial class Script_GameLogic : UnityEngine.MonoBehaviour
                             .NewTachoSpacing)
                             , this.NewTacho3.width, this.NewTacho3.height), this.NewTacho3);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((UnityEngine.Screen.width - this.NewTachoPlus.width
-                            - this.NewTachoSpacing), (UnityEngine.Screen.height - this.NewTachoPlus.height - this.NewTacho2.height - this
+                            - this.NewTachoSpacing), (UnityEngine.Screen.height - this.NewTachoPlus.height - this.NewTacho3.height - this
                             .NewTachoMinus.height - this.NewTachoSpacing)
                             , this.NewTachoPlus.width, this.NewTachoPlus.height), this.NewTachoPlus);
         }

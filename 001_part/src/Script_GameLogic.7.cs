@@ -277,6 +277,7 @@ public partial class Script_GameLogic : MonoBehaviour {
                             dy = ((int)(dw*(ex.enemyListSegments- 0.001f)));
                             if (dy != dr) {
                                 dr = dy;
+                                ds = 0;
                             }
                             ex.pathDummyScript.setFrame(dw, ex.levelPath);
                             ex.pathDummy.animation.Sample();

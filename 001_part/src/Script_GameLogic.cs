@@ -117,7 +117,10 @@ public partial class Script_GameLogic : MonoBehaviour
 	public virtual System.Collections.IEnumerator Start()
 	{
 		if ((UnityEngine.Object)GameObject.FindWithTag("neu_Selection") == (UnityEngine.Object)null)
+		{
 			Application.LoadLevel(1);
+			yield break;
+		}
 		else
 			SelectionObjectScript = (Script_PersistentFacts)GameObject.Find("selected_Objects").GetComponent(typeof(Script_PersistentFacts));
 		SelectionObject = GameObject.FindWithTag("neu_Selection");
@@ -235,6 +238,8 @@ public partial class Script_GameLogic : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
+		if (pathDummyScript == null)
+			return;
 		while (enemyListPos < enemyListSegments && (double)enemyListAnimationTime[(int)enemyListPos] < (double)pathDummyScript.getNormalizedTime(levelPath))
 		{
 			for (int i = (int)0; i < enemyListSegmentEntries; i = checked(i + 1))

@@ -88,7 +88,7 @@ public class Script_GameLogic_old : MonoBehaviour
             	var seg_5 = (string) (levelCode[(i*8+j)*3+row_1_5_uid]);
             
                 var off = (int) Mathf.Floor(dt * (enemyListSegments-0.001f));
-                if(off != animo) animo = off;
+                if(off != animo) { animo = off; entryCount = 0; }
             
             
             	pathDummyScript.setFrame(dt,levelPath);  

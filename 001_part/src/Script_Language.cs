@@ -34,7 +34,7 @@ public class Script_Language : MonoBehaviour
     }
 
     public virtual void updateRemoteText() {
-        for (var i = 0; i < 105; i++) {
+        for (var i = 0; i < 105 && i < prTextAssets.Length; i++) {
             var temp = PlayerPrefs.GetString("TEXT_"+i,null);
             if (temp != null && !temp.Equals(System.String.Empty)) {
                 prTextAssets[i] = temp;

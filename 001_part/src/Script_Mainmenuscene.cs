@@ -853,7 +853,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			destination = -(-360f - destination);
 		}
 		int flag = 0;
-		while (flag <= 20)
+		while (flag < 20)
 		{
 			globus.transform.Rotate(0f, destination / 20f, 0f);
 			yield return new WaitForSeconds(0.02f);
@@ -946,9 +946,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 			}
 			string top10string = PlayerPrefs.GetString("TopTen");
 			string[] top10array = top10string.Split('#');
-			PlayerPrefs.SetString("TopTen1", top10array[0]);
-			PlayerPrefs.SetString("TopTen2", top10array[1]);
-			PlayerPrefs.SetString("TopTen3", top10array[2]);
+			if (top10array.Length > 2)
+			{
+				PlayerPrefs.SetString("TopTen1", top10array[0]);
+				PlayerPrefs.SetString("TopTen2", top10array[1]);
+				PlayerPrefs.SetString("TopTen3", top10array[2]);
+			}
 			topTenRanks = PlayerPrefs.GetString("TopTen1");
 			topTenNames = PlayerPrefs.GetString("TopTen2");
 			topTenWater = PlayerPrefs.GetString("TopTen3");

@@ -35,6 +35,10 @@ public class Script_Spawn_Despawn : MonoBehaviour
 		ttl -= Time.deltaTime;
 		if (!(ttl > 0f))
 		{
+			for (int i = 0; i < mats.Length; i++)
+			{
+				UnityEngine.Object.Destroy(mats[i]);
+			}
 			UnityEngine.Object.Destroy(((Component)this).gameObject);
 		}
 	}

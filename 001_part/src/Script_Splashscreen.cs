@@ -414,7 +414,7 @@ public class Script_Splashscreen : MonoBehaviour
 		doingNameRequest = true;
 		yield return nameRequest;
 		doingNameRequest = false;
-		if (string.IsNullOrEmpty(nameRequest.error))
+		if (string.IsNullOrEmpty(nameRequest.error) && nameRequest.text.Split(char.Parse("#")).Length >= 7)
 		{
 			print("sponsor infos: " + nameRequest.text);
 			string nameRequestString = nameRequest.text;
@@ -619,7 +619,7 @@ public class Script_Splashscreen : MonoBehaviour
 	{
 		WWW countryRequest = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/country.php");
 		yield return countryRequest;
-		if (!string.IsNullOrEmpty(countryRequest.text))
+		if (string.IsNullOrEmpty(countryRequest.error) && !string.IsNullOrEmpty(countryRequest.text))
 		{
 			PlayerPrefs.SetString("YourCountry", countryRequest.text);
 			print("got country: " + PlayerPrefs.GetString("YourCountry"));

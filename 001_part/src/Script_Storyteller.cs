@@ -65,7 +65,7 @@ public class Script_Storyteller : MonoBehaviour {
 				stateStepper++;
 			}
 			int newTouchCount = Input.touchCount;
-			if (newTouchCount>oldTouchCount) {
+			if (newTouchCount>oldTouchCount && currentLenght>0) {
 				currentLenght=0;
 				stateStepper++;
 			}
@@ -180,7 +180,7 @@ public class Script_Storyteller : MonoBehaviour {
 		
 		WWW sendingPL = new WWW("http://www.game-server.example/players/playernames_int.php", formPL);
 		yield return sendingPL;
-		PlayerPrefs.SetString("PlayerNames", sendingPL.text);
+		if (string.IsNullOrEmpty(sendingPL.error)) PlayerPrefs.SetString("PlayerNames", sendingPL.text);
 		
 	}
 }

@@ -756,7 +756,7 @@ public class Script_Storyteller2 : MonoBehaviour {
 		
 		yield return nameRequest;
 		
-		if(string.IsNullOrEmpty(nameRequest.error)) {	
+		if(string.IsNullOrEmpty(nameRequest.error) && nameRequest.text.Split("#"[0]).Length >= 6) {	
 			string nameRequestString = nameRequest.text;
 			
 			print(nameRequestString);

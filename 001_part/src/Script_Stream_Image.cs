@@ -142,6 +142,7 @@ public class Script_Stream_Image : MonoBehaviour {
 		if (!string.IsNullOrEmpty(wwwLocal.error)) {
 			// error
 			hasError = true;
+			loadedTexture = null;
 		} else {
 			loadedTexture = wwwLocal.texture;
 		}
@@ -154,7 +155,7 @@ public class Script_Stream_Image : MonoBehaviour {
 				print("---- Fatal Error: replaceImage is NULL");
 		
 		print("streamImage " + replaceImage + " url:" + fileurl);
-		print("streamImage " + replaceImage.name + " url:" + fileurl);
+		print("streamImage " + (replaceImage == null ? "NULL" : replaceImage.name) + " url:" + fileurl);
 
 		info += suffix + " ";
 		// start Donwload
@@ -170,7 +171,7 @@ public class Script_Stream_Image : MonoBehaviour {
 		
 		// Error Handling
 		if (www.error != null) {
-			print("www.error " + replaceImage.name);
+			print("www.error " + (replaceImage == null ? "NULL" : replaceImage.name));
 			hasError = true;
 			info = info + "error ";
 			// Old Texture remains - no changes

@@ -21,11 +21,14 @@ public class Script_Stream_Image_OLD : MonoBehaviour {
 	public Texture2D adTextureSplash;
 	public bool isFertig = false;
 	public string info = "blah";
+	public int UpdatedPictures = 0 ;
 	
 	public void  Start (){
 	}
 	
 	public virtual void UpdateAllImages(string sponsorname) {
+		isFertig = false;
+		UpdatedPictures = 0;
 		urlTextureWolke = "http://legacy.example/wdw/" + sponsorname + "/cloud.png";
 		urlTextureIcon = "http://legacy.example/wdw/" + sponsorname + "/Icon.png";
 		urlTextureBanner1 = "http://legacy.example/wdw/" + sponsorname + "/infoimage.png";
@@ -39,8 +42,6 @@ public class Script_Stream_Image_OLD : MonoBehaviour {
 		StartCoroutine(streamImage (urlTextureBanner2, "/SponsorInfoImage.png" , adTextureBanner2));
 		StartCoroutine(streamImage (urlTextureBlache, "/SponsorInGame.png" , adTextureBlache));
 		StartCoroutine(streamImage (urlTextureSplash, "/SponsorSplash.png" , adTextureSplash));
-		
-		isFertig = true;
 		
 	}
 	
@@ -79,6 +80,10 @@ public class Script_Stream_Image_OLD : MonoBehaviour {
 			
 		}	
 		
+		UpdatedPictures += 1;
+		if (UpdatedPictures >= 6) isFertig = true;
+		// no old file either: the old texture remains
+		if (!File.Exists(filepath)) yield break;
 		FileStream inStream = new FileStream(filepath,FileMode.Open,FileAccess.Read);
 		
 		info = info + "-()-inStream " + outStream;

@@ -320,7 +320,7 @@ public class Script_Water : MonoBehaviour
 		//particles
 		
 		Vector3 wP0 = transform.TransformPoint(wVertices[0]);
-		Vector3 wP2 = transform.TransformPoint(wVertices[2]);
+		Vector3 wP2 = transform.TransformPoint(wVertices[3]);
 		
 		if(Time.deltaTime > 0) {
 			emitterLeft.worldVelocity = (wP0 - oPosLeft) * (1/Time.deltaTime);

@@ -200,7 +200,7 @@ public class Script_Water_Child : MonoBehaviour
 		wVertices[3] = waterCenter + waterDelta * hits[2].x;
 		wMesh.vertices = wVertices;
 		Vector3 worldLeft = transform.TransformPoint(wVertices[0]);
-		Vector3 worldRight = transform.TransformPoint(wVertices[2]);
+		Vector3 worldRight = transform.TransformPoint(wVertices[3]);
 		if (!(Time.deltaTime <= 0f))
 		{
 			emitterLeft.worldVelocity = (worldLeft - oPosLeft) * (1f / Time.deltaTime);
