@@ -3,37 +3,37 @@ using UnityEngine;
 using UnityScript.Lang;
 
 public partial class Script_GameLogic : MonoBehaviour {
-    internal sealed partial class m : GenericGenerator<Coroutine> {
-        internal Script_GameLogic ex;
+    internal sealed partial class LevelBuilder : GenericGenerator<Coroutine> {
+        internal Script_GameLogic gameLogic;
 
-        public m(Script_GameLogic ex) {
-            this.ex = ex;
+        public LevelBuilder(Script_GameLogic gameLogic) {
+            this.gameLogic = gameLogic;
         }
 
         public override System.Collections.Generic.IEnumerator<Coroutine> GetEnumerator() {
-            return new n(ex);
+            return new Enumerator(gameLogic);
         }
 
-        internal sealed partial class n : GenericGeneratorEnumerator<Coroutine>, System.Collections.IEnumerator {
-            internal Script_GameLogic ex;
-            internal GameObject dg;
-            internal GameObject[] dh;
-            internal int di, dk, dm, dn, dp, dq, dr, ds, du, dv, dy, dz, ea, eg, em;
-            internal string dj, dx, eu;
-            internal UnityScript.Lang.Array dl, ei, ej, ek, el;
-            internal float dw, eo, ev;
-            internal Vector3 eb, ec, en, ew;
-            internal Transform ed;
-            internal Script_Spawn_Despawn ee;
-            internal Script_Enemy_Entgegenkommend ef;
-            internal Mesh eh;
-            internal Vector3[] ep, er;
-            internal int[] eq;
-            internal Vector2[] es;
-            internal MeshFilter et;
+        internal sealed partial class Enumerator : GenericGeneratorEnumerator<Coroutine>, System.Collections.IEnumerator {
+            internal Script_GameLogic gameLogic;
+            internal GameObject persistentResource;
+            internal GameObject[] huts;
+            internal int i, difficulty, blockCount, lastSegment, slot, alternative, row, segment, j, letterIndex, pointCount, vertexCount;
+            internal string enemyLetters, pattern, playerNames;
+            internal UnityScript.Lang.Array enemyTable, vertexList, triangleList, normalList, uvList;
+            internal float normalizedTime, pointTime, scaleX;
+            internal Vector3 laneOffset, spawnPosition, pathOffset, scale;
+            internal Transform enemy;
+            internal Script_Spawn_Despawn spawnDespawn;
+            internal Script_Enemy_Entgegenkommend oncomingEnemy;
+            internal Mesh mesh;
+            internal Vector3[] vertices, normals;
+            internal int[] triangles;
+            internal Vector2[] uvs;
+            internal MeshFilter meshFilter;
 
-            public n(Script_GameLogic ex) {
-                this.ex = ex;
+            public Enumerator(Script_GameLogic gameLogic) {
+                this.gameLogic = gameLogic;
             }
 
 
@@ -47,80 +47,79 @@ public partial class Script_GameLogic : MonoBehaviour {
                 iPhoneKeyboard.autorotateToLandscapeRight = false;
                 iPhoneKeyboard.autorotateToLandscapeLeft = false;
                 iPhoneSettings.screenCanDarken = false;
-                ex.LanguageObject = GameObject.Find("Singleton_LanguageAssets");
-                ex.LanguageFile = ((Script_Language)(ex.LanguageObject.GetComponent("Script_Language")));
-                ex.Kessel = GameObject.Find("WaterBucket");
-                ex.KesselScript = ((Script_Water)(ex.Kessel.GetComponent("Script_Water")));
-                dg = GameObject.Find("Persistent_Ressource");
-                ex.NewTachoSpacing = 10;
+                gameLogic.LanguageObject = GameObject.Find("Singleton_LanguageAssets");
+                gameLogic.LanguageFile = ((Script_Language)(gameLogic.LanguageObject.GetComponent("Script_Language")));
+                gameLogic.Kessel = GameObject.Find("WaterBucket");
+                gameLogic.KesselScript = ((Script_Water)(gameLogic.Kessel.GetComponent("Script_Water")));
+                persistentResource = GameObject.Find("Persistent_Ressource");
+                gameLogic.NewTachoSpacing = 10;
                 if (GameObject.Find("Persister") != null) {
-                    ex.SelectionObject = GameObject.Find("Persister");
-                    ex.SelectionObjectScript = ((Script_PersistentFacts)(ex.SelectionObject.GetComponent("Script_PersistentFacts")));
-                    ex.levelPath = ex.SelectionObjectScript.levelPath;
+                    gameLogic.SelectionObject = GameObject.Find("Persister");
+                    gameLogic.SelectionObjectScript = ((Script_PersistentFacts)(gameLogic.SelectionObject.GetComponent("Script_PersistentFacts")));
+                    gameLogic.levelPath = gameLogic.SelectionObjectScript.levelPath;
                 }
-                if (ex.debug) {
+                if (gameLogic.debug) {
                     PlayerPrefs.SetFloat("WaterTotal", 5022.4f);
                 }
                 else {
-                    ex.levelPath = PlayerPrefs.GetInt("levelPath");
+                    gameLogic.levelPath = PlayerPrefs.GetInt("levelPath");
                 }
-                dh = GameObject.FindGameObjectsWithTag("Hut");
-                di = 0;
-                for (; di < dh.Length; di++) {
-                    dh[di].transform.eulerAngles = ex.hutAngles[ex.levelPath];
+                huts = GameObject.FindGameObjectsWithTag("Hut");
+                i = 0;
+                for (; i < huts.Length; i++) {
+                    huts[i].transform.eulerAngles = gameLogic.hutAngles[gameLogic.levelPath];
                 }
-                ex.isPaused = false;
-                ex.pathDummyScript = ((Script_Pathdummy)((ex.pathDummy.GetComponent(typeof(Script_Pathdummy))) as Script_Pathdummy));
-                ex.EndingPosition = GameObject.Find("Sponsor").transform.position;
-                ex.pathDummyScript.init(ex.levelPath);
-                dj = "aAsSrRwW?GlL?P?ChH?p?g?c";
-                dk = ((int)Mathf.Floor(PlayerPrefs.GetFloat("WaterTotal")/50));
-                dl = null;
-                if (ex.levelPath==0) {
+                gameLogic.isPaused = false;
+                gameLogic.pathDummyScript = ((Script_Pathdummy)((gameLogic.pathDummy.GetComponent(typeof(Script_Pathdummy))) as Script_Pathdummy));
+                gameLogic.EndingPosition = GameObject.Find("Sponsor").transform.position;
+                gameLogic.pathDummyScript.init(gameLogic.levelPath);
+                enemyLetters = "aAsSrRwW?GlL?P?ChH?p?g?c";
+                difficulty = ((int)Mathf.Floor(PlayerPrefs.GetFloat("WaterTotal")/50));
+                enemyTable = null;
+                if (gameLogic.levelPath==0) {
                     print(PlayerPrefs.GetFloat("WaterTotal"));
-                    dm = dk;
                     checked {
-                        if (dm == 0) {
-                            dl = ex.setEnemiesPath1Dif1();
+                        if (difficulty == 0) {
+                            enemyTable = gameLogic.setEnemiesPath1Dif1();
                         }
                         else {
-                            if (dm == 1) {
-                                dl = ex.setEnemiesPath1Dif2();
+                            if (difficulty == 1) {
+                                enemyTable = gameLogic.setEnemiesPath1Dif2();
                             }
                             else {
-                                if (dm == 2) {
-                                    dl = ex.setEnemiesPath1Dif3();
+                                if (difficulty == 2) {
+                                    enemyTable = gameLogic.setEnemiesPath1Dif3();
                                 }
                                 else {
-                                    if (dm == 3) {
-                                        dl = ex.setEnemiesPath1Dif4();
+                                    if (difficulty == 3) {
+                                        enemyTable = gameLogic.setEnemiesPath1Dif4();
                                     }
                                     else {
-                                        if (dm == 4) {
-                                            dl = ex.setEnemiesPath1Dif5();
+                                        if (difficulty == 4) {
+                                            enemyTable = gameLogic.setEnemiesPath1Dif5();
                                         }
                                         else {
-                                            if (dm == 5) {
-                                                dl = ex.setEnemiesPath1Dif6();
+                                            if (difficulty == 5) {
+                                                enemyTable = gameLogic.setEnemiesPath1Dif6();
                                             }
                                             else {
-                                                if (dm == 6) {
-                                                    dl = ex.setEnemiesPath1Dif7();
+                                                if (difficulty == 6) {
+                                                    enemyTable = gameLogic.setEnemiesPath1Dif7();
                                                 }
                                                 else {
-                                                    if (dm == 7) {
-                                                        dl = ex.setEnemiesPath1Dif8();
+                                                    if (difficulty == 7) {
+                                                        enemyTable = gameLogic.setEnemiesPath1Dif8();
                                                     }
                                                     else {
-                                                        if (dm == 8) {
-                                                            dl = ex.setEnemiesPath1Dif9();
+                                                        if (difficulty == 8) {
+                                                            enemyTable = gameLogic.setEnemiesPath1Dif9();
                                                         }
                                                         else {
-                                                            if (dm == 9) {
-                                                                dl = ex.setEnemiesPath1Dif10();
+                                                            if (difficulty == 9) {
+                                                                enemyTable = gameLogic.setEnemiesPath1Dif10();
                                                             }
                                                             else {
-                                                                dl = ex.setEnemiesPath1Dif11();
+                                                                enemyTable = gameLogic.setEnemiesPath1Dif11();
                                                             }
                                                         }
                                                     }
@@ -132,53 +131,52 @@ public partial class Script_GameLogic : MonoBehaviour {
                             }
                         }
                     }
-                    print(dk);
+                    print(difficulty);
                 }
                 else {
-                    if (ex.levelPath==1) {
-                        dn = dk;
+                    if (gameLogic.levelPath==1) {
                         checked {
-                            if (dn == 0) {
-                                dl = ex.setEnemiesPath2Dif1();
+                            if (difficulty == 0) {
+                                enemyTable = gameLogic.setEnemiesPath2Dif1();
                             }
                             else {
-                                if (dn == 1) {
-                                    dl = ex.setEnemiesPath2Dif2();
+                                if (difficulty == 1) {
+                                    enemyTable = gameLogic.setEnemiesPath2Dif2();
                                 }
                                 else {
-                                    if (dn == 2) {
-                                        dl = ex.setEnemiesPath2Dif3();
+                                    if (difficulty == 2) {
+                                        enemyTable = gameLogic.setEnemiesPath2Dif3();
                                     }
                                     else {
-                                        if (dn == 3) {
-                                            dl = ex.setEnemiesPath2Dif4();
+                                        if (difficulty == 3) {
+                                            enemyTable = gameLogic.setEnemiesPath2Dif4();
                                         }
                                         else {
-                                            if (dn == 4) {
-                                                dl = ex.setEnemiesPath2Dif5();
+                                            if (difficulty == 4) {
+                                                enemyTable = gameLogic.setEnemiesPath2Dif5();
                                             }
                                             else {
-                                                if (dn == 5) {
-                                                    dl = ex.setEnemiesPath2Dif6();
+                                                if (difficulty == 5) {
+                                                    enemyTable = gameLogic.setEnemiesPath2Dif6();
                                                 }
                                                 else {
-                                                    if (dn == 6) {
-                                                        dl = ex.setEnemiesPath2Dif7();
+                                                    if (difficulty == 6) {
+                                                        enemyTable = gameLogic.setEnemiesPath2Dif7();
                                                     }
                                                     else {
-                                                        if (dn == 7) {
-                                                            dl = ex.setEnemiesPath2Dif8();
+                                                        if (difficulty == 7) {
+                                                            enemyTable = gameLogic.setEnemiesPath2Dif8();
                                                         }
                                                         else {
-                                                            if (dn == 8) {
-                                                                dl = ex.setEnemiesPath2Dif9();
+                                                            if (difficulty == 8) {
+                                                                enemyTable = gameLogic.setEnemiesPath2Dif9();
                                                             }
                                                             else {
-                                                                if (dn == 9) {
-                                                                    dl = ex.setEnemiesPath2Dif10();
+                                                                if (difficulty == 9) {
+                                                                    enemyTable = gameLogic.setEnemiesPath2Dif10();
                                                                 }
                                                                 else {
-                                                                    dl = ex.setEnemiesPath2Dif11();
+                                                                    enemyTable = gameLogic.setEnemiesPath2Dif11();
                                                                 }
                                                             }
                                                         }
@@ -190,53 +188,52 @@ public partial class Script_GameLogic : MonoBehaviour {
                                 }
                             }
                         }
-                        print(dk);
+                        print(difficulty);
                     }
                     else {
-                        if (ex.levelPath==2) {
-                            dp = dk;
+                        if (gameLogic.levelPath==2) {
                             checked {
-                                if (dp == 0) {
-                                    dl = ex.setEnemiesPath3Dif1();
+                                if (difficulty == 0) {
+                                    enemyTable = gameLogic.setEnemiesPath3Dif1();
                                 }
                                 else {
-                                    if (dp == 1) {
-                                        dl = ex.setEnemiesPath3Dif2();
+                                    if (difficulty == 1) {
+                                        enemyTable = gameLogic.setEnemiesPath3Dif2();
                                     }
                                     else {
-                                        if (dp == 2) {
-                                            dl = ex.setEnemiesPath3Dif3();
+                                        if (difficulty == 2) {
+                                            enemyTable = gameLogic.setEnemiesPath3Dif3();
                                         }
                                         else {
-                                            if (dp == 3) {
-                                                dl = ex.setEnemiesPath3Dif4();
+                                            if (difficulty == 3) {
+                                                enemyTable = gameLogic.setEnemiesPath3Dif4();
                                             }
                                             else {
-                                                if (dp == 4) {
-                                                    dl = ex.setEnemiesPath3Dif5();
+                                                if (difficulty == 4) {
+                                                    enemyTable = gameLogic.setEnemiesPath3Dif5();
                                                 }
                                                 else {
-                                                    if (dp == 5) {
-                                                        dl = ex.setEnemiesPath3Dif6();
+                                                    if (difficulty == 5) {
+                                                        enemyTable = gameLogic.setEnemiesPath3Dif6();
                                                     }
                                                     else {
-                                                        if (dp == 6) {
-                                                            dl = ex.setEnemiesPath3Dif7();
+                                                        if (difficulty == 6) {
+                                                            enemyTable = gameLogic.setEnemiesPath3Dif7();
                                                         }
                                                         else {
-                                                            if (dp == 7) {
-                                                                dl = ex.setEnemiesPath3Dif8();
+                                                            if (difficulty == 7) {
+                                                                enemyTable = gameLogic.setEnemiesPath3Dif8();
                                                             }
                                                             else {
-                                                                if (dp == 8) {
-                                                                    dl = ex.setEnemiesPath3Dif9();
+                                                                if (difficulty == 8) {
+                                                                    enemyTable = gameLogic.setEnemiesPath3Dif9();
                                                                 }
                                                                 else {
-                                                                    if (dp == 9) {
-                                                                        dl = ex.setEnemiesPath3Dif10();
+                                                                    if (difficulty == 9) {
+                                                                        enemyTable = gameLogic.setEnemiesPath3Dif10();
                                                                     }
                                                                     else {
-                                                                        dl = ex.setEnemiesPath3Dif11();
+                                                                        enemyTable = gameLogic.setEnemiesPath3Dif11();
                                                                     }
                                                                 }
                                                             }
@@ -251,215 +248,215 @@ public partial class Script_GameLogic : MonoBehaviour {
                         }
                     }
                 }
-                dq = dl.length / 3 / 8;
-                ex.enemyList = new Transform[ex.enemyListSegments*ex.enemyListSegmentEntries];
-                ex.enemyListAnimationTime = new float[ex.enemyListSegments];
-                di = 0;
-                for (; di < ex.enemyListSegments; di++) {
+                blockCount = enemyTable.length / 3 / 8;
+                gameLogic.enemyList = new Transform[gameLogic.enemyListSegments*gameLogic.enemyListSegmentEntries];
+                gameLogic.enemyListAnimationTime = new float[gameLogic.enemyListSegments];
+                i = 0;
+                for (; i < gameLogic.enemyListSegments; i++) {
                     checked {
-                        ex.enemyListAnimationTime[di] = (float)(di+0)/(float)(ex.enemyListSegments+0)-0.2f;
+                        gameLogic.enemyListAnimationTime[i] = (float)(i+0)/(float)(gameLogic.enemyListSegments+0)-0.2f;
                     }
                 }
-                dr = -423423;
-                ds = 0;
-                di = 0;
-                while (di < dq) {
+                lastSegment = -423423;
+                slot = 0;
+                i = 0;
+                while (i < blockCount) {
                     checked {
-                        du = ((int)(UnityEngine.Random.value*2.999999f));
-                        dv = 0;
-                        while (dv < 8) {
-                            dw = ((float)(di*8+dv)/((float)dq*8f)*(ex.normalizedEnd-ex.normalizedStart)+ex.normalizedStart);
-                            object _as = dl[(di*8+dv)*3+du];
-                            if (!(_as is string)) {
-                                _as = Boo.Lang.Runtime.RuntimeServices.Coerce(_as, typeof(string));
+                        alternative = ((int)(UnityEngine.Random.value*2.999999f));
+                        row = 0;
+                        while (row < 8) {
+                            normalizedTime = ((float)(i*8+row)/((float)blockCount*8f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
+                            object cell = enemyTable[(i*8+row)*3+alternative];
+                            if (!(cell is string)) {
+                                cell = Boo.Lang.Runtime.RuntimeServices.Coerce(cell, typeof(string));
                             }
-                            dx = (string)_as;
-                            dy = ((int)(dw*(ex.enemyListSegments- 0.001f)));
-                            if (dy != dr) {
-                                dr = dy;
-                                ds = 0;
+                            pattern = (string)cell;
+                            segment = ((int)(normalizedTime*(gameLogic.enemyListSegments- 0.001f)));
+                            if (segment != lastSegment) {
+                                lastSegment = segment;
+                                slot = 0;
                             }
-                            ex.pathDummyScript.setFrame(dw, ex.levelPath);
-                            ex.pathDummy.animation.Sample();
-                            ex.pathDummyTarget.animation.Sample();
-                            ex.pathDummyScript.lookAt();
-                            dz = (int) 0;
-                            while (dz < 5) {
-                                ea = dj.IndexOf(dx[dz], (int) 0);
-                                if (ea >= 0) {
-                                    eb = ((ex.pathDummy.right*(dz-2))*1.1f);
-                                    ec = (ex.pathDummy.position+eb);
-                                    ec.y = ((float) -1);
-                                    ed = null;
-                                    if (ea/2 == 7) {
-                                        ed = ((Transform)UnityEngine.Object.Instantiate(ex.enemies[ea/2], ex.pathDummyScript.GetPos(), ex.pathDummyScript.GetRot()));
+                            gameLogic.pathDummyScript.setFrame(normalizedTime, gameLogic.levelPath);
+                            gameLogic.pathDummy.animation.Sample();
+                            gameLogic.pathDummyTarget.animation.Sample();
+                            gameLogic.pathDummyScript.lookAt();
+                            j = (int) 0;
+                            while (j < 5) {
+                                letterIndex = enemyLetters.IndexOf(pattern[j], (int) 0);
+                                if (letterIndex >= 0) {
+                                    laneOffset = ((gameLogic.pathDummy.right*(j-2))*1.1f);
+                                    spawnPosition = (gameLogic.pathDummy.position+laneOffset);
+                                    spawnPosition.y = ((float) -1);
+                                    enemy = null;
+                                    if (letterIndex/2 == 7) {
+                                        enemy = ((Transform)UnityEngine.Object.Instantiate(gameLogic.enemies[letterIndex/2], gameLogic.pathDummyScript.GetPos(), gameLogic.pathDummyScript.GetRot()));
                                     }
                                     else {
-                                        ed = ((Transform)UnityEngine.Object.Instantiate(ex.enemies[ea/2], ec, ex.pathDummy.rotation));
+                                        enemy = ((Transform)UnityEngine.Object.Instantiate(gameLogic.enemies[letterIndex/2], spawnPosition, gameLogic.pathDummy.rotation));
                                     }
-                                    ev = ed.transform.localScale.x*(ea%2*2-1);
-                                    ew = ed.transform.localScale;
-                                    ew.x = ev;
-                                    ed.transform.localScale = ew;
-                                    ed.gameObject.AddComponent(typeof(Script_Spawn_Despawn));
-                                    ee = ((Script_Spawn_Despawn)((ed.GetComponent(typeof(Script_Spawn_Despawn))) as Script_Spawn_Despawn));
-                                    ee.InitAndHide(ex.enemyListAnimationTime[dy]<=0 ? 1 : 0.0f);
-                                    ef = ((Script_Enemy_Entgegenkommend)((ed.GetComponent(typeof(Script_Enemy_Entgegenkommend))) as Script_Enemy_Entgegenkommend));
-                                    if (ef) {
-                                        ef.Init(1.1f*(dz-2), ex.pathDummyScript.GetName(ex.levelPath), dw, ex.pathDummyScript.GetSpeed(ex.levelPath), ex.pathDummyScript.GetPos());
+                                    scaleX = enemy.transform.localScale.x*(letterIndex%2*2-1);
+                                    scale = enemy.transform.localScale;
+                                    scale.x = scaleX;
+                                    enemy.transform.localScale = scale;
+                                    enemy.gameObject.AddComponent(typeof(Script_Spawn_Despawn));
+                                    spawnDespawn = ((Script_Spawn_Despawn)((enemy.GetComponent(typeof(Script_Spawn_Despawn))) as Script_Spawn_Despawn));
+                                    spawnDespawn.InitAndHide(gameLogic.enemyListAnimationTime[segment]<=0 ? 1 : 0.0f);
+                                    oncomingEnemy = ((Script_Enemy_Entgegenkommend)((enemy.GetComponent(typeof(Script_Enemy_Entgegenkommend))) as Script_Enemy_Entgegenkommend));
+                                    if (oncomingEnemy) {
+                                        oncomingEnemy.Init(1.1f*(j-2), gameLogic.pathDummyScript.GetName(gameLogic.levelPath), normalizedTime, gameLogic.pathDummyScript.GetSpeed(gameLogic.levelPath), gameLogic.pathDummyScript.GetPos());
                                     }
-                                    ex.enemyList[dy*ex.enemyListSegmentEntries+ds] = ed;
-                                    ed.gameObject.SetActiveRecursively(false);
-                                    ds++;
+                                    gameLogic.enemyList[segment*gameLogic.enemyListSegmentEntries+slot] = enemy;
+                                    enemy.gameObject.SetActiveRecursively(false);
+                                    slot++;
                                 }
-                                dz++;
+                                j++;
                             }
-                            dv++;
+                            row++;
                         }
-                        di++;
+                        i++;
                     }
                 }
-                eg = 100;
-                eh = new Mesh();
-                ei = new UnityScript.Lang.Array();
-                ej = new UnityScript.Lang.Array();
-                ek = new UnityScript.Lang.Array();
-                el = new UnityScript.Lang.Array();
-                em = 0;
-                en = new Vector3(0+0, -1.75f, 0+0);
-                dz = 0;
-                while (dz < ex.pathDummyScript.levelPathClips.Length) {
-                    ex.pathDummyScript.init(dz);
-                    di = 0;
-                    while (di < eg) {
+                pointCount = 100;
+                mesh = new Mesh();
+                vertexList = new UnityScript.Lang.Array();
+                triangleList = new UnityScript.Lang.Array();
+                normalList = new UnityScript.Lang.Array();
+                uvList = new UnityScript.Lang.Array();
+                vertexCount = 0;
+                pathOffset = new Vector3(0+0, -1.75f, 0+0);
+                j = 0;
+                while (j < gameLogic.pathDummyScript.levelPathClips.Length) {
+                    gameLogic.pathDummyScript.init(j);
+                    i = 0;
+                    while (i < pointCount) {
                         checked {
-                            eo = ((float)(di+0)/((float)eg-1f)*(ex.normalizedEnd-ex.normalizedStart)+ex.normalizedStart);
-                            ex.pathDummyScript.setFrame(eo, dz);
-                            ex.pathDummyScript.lookAt();
-                            ex.pathDummy.animation.Sample();
-                            ex.pathDummyTarget.animation.Sample();
-                            if (di==0) {
-                                ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                ek.Push(Vector3.up);
-                                ek.Push(Vector3.up);
-                                el.Push(new Vector2(0.5f, 0.5f));
-                                el.Push(new Vector2(1, 0.5f));
-                                em += 2;
+                            pointTime = ((float)(i+0)/((float)pointCount-1f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
+                            gameLogic.pathDummyScript.setFrame(pointTime, j);
+                            gameLogic.pathDummyScript.lookAt();
+                            gameLogic.pathDummy.animation.Sample();
+                            gameLogic.pathDummyTarget.animation.Sample();
+                            if (i==0) {
+                                vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                normalList.Push(Vector3.up);
+                                normalList.Push(Vector3.up);
+                                uvList.Push(new Vector2(0.5f, 0.5f));
+                                uvList.Push(new Vector2(1, 0.5f));
+                                vertexCount += 2;
                             }
                             else {
-                                if (di==1) {
-                                    ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                    ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                    ek.Push(Vector3.up);
-                                    ek.Push(Vector3.up);
-                                    el.Push(new Vector2(0.5f, 1));
-                                    el.Push(new Vector2(1, 1));
-                                    ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                    ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                    ek.Push(Vector3.up);
-                                    ek.Push(Vector3.up);
-                                    el.Push(new Vector2(((float) 0), (float)em*ex.pathStretch));
-                                    el.Push(new Vector2(0.5f, (float)em*ex.pathStretch));
-                                    ej.Push(em);
-                                    ej.Push(em+1);
-                                    ej.Push(em-2);
-                                    ej.Push(em-1);
-                                    ej.Push(em-2);
-                                    ej.Push(em+1);
-                                    em += 4;
+                                if (i==1) {
+                                    vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                    vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                    normalList.Push(Vector3.up);
+                                    normalList.Push(Vector3.up);
+                                    uvList.Push(new Vector2(0.5f, 1));
+                                    uvList.Push(new Vector2(1, 1));
+                                    vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                    vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                    normalList.Push(Vector3.up);
+                                    normalList.Push(Vector3.up);
+                                    uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
+                                    uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                    triangleList.Push(vertexCount);
+                                    triangleList.Push(vertexCount+1);
+                                    triangleList.Push(vertexCount-2);
+                                    triangleList.Push(vertexCount-1);
+                                    triangleList.Push(vertexCount-2);
+                                    triangleList.Push(vertexCount+1);
+                                    vertexCount += 4;
                                 }
                                 else {
-                                    if (di==eg- 2) {
-                                        ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                        ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                        ek.Push(Vector3.up);
-                                        ek.Push(Vector3.up);
-                                        el.Push(new Vector2(((float) 0), (float)em*ex.pathStretch));
-                                        el.Push(new Vector2(0.5f, (float)em*ex.pathStretch));
-                                        ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                        ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                        ek.Push(Vector3.up);
-                                        ek.Push(Vector3.up);
-                                        el.Push(new Vector2(0.5f, ((float) 0)));
-                                        el.Push(new Vector2(1, ((float) 0)));
-                                        ej.Push(em);
-                                        ej.Push(em+1);
-                                        ej.Push(em-2);
-                                        ej.Push(em-1);
-                                        ej.Push(em-2);
-                                        ej.Push(em+1);
-                                        em += 4;
+                                    if (i==pointCount- 2) {
+                                        vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                        vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                        normalList.Push(Vector3.up);
+                                        normalList.Push(Vector3.up);
+                                        uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
+                                        uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                        vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                        vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                        normalList.Push(Vector3.up);
+                                        normalList.Push(Vector3.up);
+                                        uvList.Push(new Vector2(0.5f, ((float) 0)));
+                                        uvList.Push(new Vector2(1, ((float) 0)));
+                                        triangleList.Push(vertexCount);
+                                        triangleList.Push(vertexCount+1);
+                                        triangleList.Push(vertexCount-2);
+                                        triangleList.Push(vertexCount-1);
+                                        triangleList.Push(vertexCount-2);
+                                        triangleList.Push(vertexCount+1);
+                                        vertexCount += 4;
                                     }
                                     else {
-                                        if (di==eg- 1) {
-                                            ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                            ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                            ek.Push(Vector3.up);
-                                            ek.Push(Vector3.up);
-                                            el.Push(new Vector2(0.5f, 0.5f));
-                                            el.Push(new Vector2(1, 0.5f));
-                                            ej.Push(em);
-                                            ej.Push(em+1);
-                                            ej.Push(em-2);
-                                            ej.Push(em-1);
-                                            ej.Push(em-2);
-                                            ej.Push(em+1);
-                                            em += 2;
+                                        if (i==pointCount- 1) {
+                                            vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                            vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                            normalList.Push(Vector3.up);
+                                            normalList.Push(Vector3.up);
+                                            uvList.Push(new Vector2(0.5f, 0.5f));
+                                            uvList.Push(new Vector2(1, 0.5f));
+                                            triangleList.Push(vertexCount);
+                                            triangleList.Push(vertexCount+1);
+                                            triangleList.Push(vertexCount-2);
+                                            triangleList.Push(vertexCount-1);
+                                            triangleList.Push(vertexCount-2);
+                                            triangleList.Push(vertexCount+1);
+                                            vertexCount += 2;
                                         }
                                         else {
-                                            ei.Push((ex.pathDummy.position-ex.pathDummy.right*ex.pathWidth+en));
-                                            ei.Push((ex.pathDummy.position+ex.pathDummy.right*ex.pathWidth+en));
-                                            ek.Push(Vector3.up);
-                                            ek.Push(Vector3.up);
-                                            el.Push(new Vector2(((float) 0), (float)em*ex.pathStretch));
-                                            el.Push(new Vector2(0.5f, (float)em*ex.pathStretch));
-                                            ej.Push(em);
-                                            ej.Push(em+1);
-                                            ej.Push(em-2);
-                                            ej.Push(em-1);
-                                            ej.Push(em-2);
-                                            ej.Push(em+1);
-                                            em += 2;
+                                            vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                            vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
+                                            normalList.Push(Vector3.up);
+                                            normalList.Push(Vector3.up);
+                                            uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
+                                            uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                            triangleList.Push(vertexCount);
+                                            triangleList.Push(vertexCount+1);
+                                            triangleList.Push(vertexCount-2);
+                                            triangleList.Push(vertexCount-1);
+                                            triangleList.Push(vertexCount-2);
+                                            triangleList.Push(vertexCount+1);
+                                            vertexCount += 2;
                                         }
                                     }
                                 }
                             }
-                            di++;
+                            i++;
                         }
                     }
-                    dz++;
+                    j++;
                 }
-                ep = ((Vector3[])ei.ToBuiltin(typeof(Vector3)));
-                eq = ((int[])ej.ToBuiltin(typeof(int)));
-                er = ((Vector3[])ek.ToBuiltin(typeof(Vector3)));
-                es = ((Vector2[])el.ToBuiltin(typeof(Vector2)));
-                et = ((MeshFilter)((ex.pathObject.GetComponent(typeof(MeshFilter))) as MeshFilter));
-                et.mesh = eh;
-                eh.vertices = ep;
-                eh.uv = es;
-                eh.normals = er;
-                eh.triangles = eq;
-                ex.pathDummyScript.init(ex.levelPath);
-                ex.pathDummyScript.rewind(ex.normalizedStart, ex.levelPath);
-                if (dg) {
-                    ex.ScriptStream = ((Script_Stream_Image)(dg.GetComponent("Script_Stream_Image")));
-                    return Yield(2, ex.ScriptStream.StartCoroutine_Auto(ex.ScriptStream.LoadImageLocal("SponsorInGame")));
+                vertices = ((Vector3[])vertexList.ToBuiltin(typeof(Vector3)));
+                triangles = ((int[])triangleList.ToBuiltin(typeof(int)));
+                normals = ((Vector3[])normalList.ToBuiltin(typeof(Vector3)));
+                uvs = ((Vector2[])uvList.ToBuiltin(typeof(Vector2)));
+                meshFilter = ((MeshFilter)((gameLogic.pathObject.GetComponent(typeof(MeshFilter))) as MeshFilter));
+                meshFilter.mesh = mesh;
+                mesh.vertices = vertices;
+                mesh.uv = uvs;
+                mesh.normals = normals;
+                mesh.triangles = triangles;
+                gameLogic.pathDummyScript.init(gameLogic.levelPath);
+                gameLogic.pathDummyScript.rewind(gameLogic.normalizedStart, gameLogic.levelPath);
+                if (persistentResource) {
+                    gameLogic.ScriptStream = ((Script_Stream_Image)(persistentResource.GetComponent("Script_Stream_Image")));
+                    return Yield(2, gameLogic.ScriptStream.StartCoroutine_Auto(gameLogic.ScriptStream.LoadImageLocal("SponsorInGame")));
                 }
                 return LoadPlayerNames();
             }
 
             private bool ApplySponsorTexture() {
-                if ((ex.ScriptStream.adTextureBlache!= null)) {
-                    ex.BlacheObjekt1.renderer.material.mainTexture = ex.ScriptStream.adTextureBlache;
-                    ex.BlacheObjekt2.renderer.material.mainTexture = ex.ScriptStream.adTextureBlache;
+                if ((gameLogic.ScriptStream.adTextureBlache!= null)) {
+                    gameLogic.BlacheObjekt1.renderer.material.mainTexture = gameLogic.ScriptStream.adTextureBlache;
+                    gameLogic.BlacheObjekt2.renderer.material.mainTexture = gameLogic.ScriptStream.adTextureBlache;
                 }
                 return LoadPlayerNames();
             }
 
             private bool LoadPlayerNames() {
-                eu = PlayerPrefs.GetString("PlayerNames");
-                ex.playerNamesArray = eu.Split("#"[0]);
+                playerNames = PlayerPrefs.GetString("PlayerNames");
+                gameLogic.playerNamesArray = playerNames.Split("#"[0]);
                 return YieldDefault(1);
             }
         }

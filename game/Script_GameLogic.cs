@@ -203,7 +203,7 @@ public partial class Script_GameLogic : MonoBehaviour
 			enemySlotNormalizedTime = new float[checked(enemyListSegments * enemyListSegmentEntries)];
 			enemySlotPosition = new float[checked(enemyListSegments * enemyListSegmentEntries)];
 		}
-		yield return StartCoroutine(new m(this).GetEnumerator());
+		yield return StartCoroutine(new LevelBuilder(this).GetEnumerator());
 	}
 
 	public virtual void Update()
