@@ -42,7 +42,7 @@ public partial class Script_GameLogic : MonoBehaviour
 
 	private float[] enemyListAnimationTime;
 
-	private int enemyListPos = (int)0;
+	private int enemyListPos = 0;
 
 	private int levelPath = 2;
 
@@ -50,7 +50,7 @@ public partial class Script_GameLogic : MonoBehaviour
 
 	public Vector3[] hutAngles;
 
-	private int spawnedBugs = (int)0;
+	private int spawnedBugs = 0;
 
 	public GameObject Bug;
 
@@ -84,7 +84,7 @@ public partial class Script_GameLogic : MonoBehaviour
 
 	private Vector3 EndingPosition;
 
-	private int currentSpeed = (int)0;
+	private int currentSpeed = 0;
 
 	public bool debug = true;
 
@@ -116,7 +116,7 @@ public partial class Script_GameLogic : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Start()
 	{
-		if ((UnityEngine.Object)GameObject.FindWithTag("neu_Selection") == (UnityEngine.Object)null)
+		if (GameObject.FindWithTag("neu_Selection") == null)
 		{
 			Application.LoadLevel(1);
 			yield break;
@@ -125,16 +125,16 @@ public partial class Script_GameLogic : MonoBehaviour
 			SelectionObjectScript = (Script_PersistentFacts)GameObject.Find("selected_Objects").GetComponent(typeof(Script_PersistentFacts));
 		SelectionObject = GameObject.FindWithTag("neu_Selection");
 		SelectionObjectScript = SelectionObject.GetComponent<Script_PersistentFacts>();
-		SelectionObjectScript.maxWater = (float)1;
-		SelectionObjectScript.maxWater = (float)50 + (float)50 * SelectionObjectScript.WaterBucketLevel;
+		SelectionObjectScript.maxWater = 1;
+		SelectionObjectScript.maxWater = 50f + 50f * SelectionObjectScript.WaterBucketLevel;
 		if (SelectionObjectScript.selectedChara == 0)
 			SelectionObjectScript.currentWater = SelectionObjectScript.maxWater;
 		KesselScript.waterAmount = SelectionObjectScript.currentWater;
 		if (SelectionObjectScript.currentLevel == 0)
 		{
-			Script_Quests_and_Counter counter = (Script_Quests_and_Counter)((Component)this).GetComponent(typeof(Script_Quests_and_Counter));
-			counter.questItem1 = (int)3;
-			counter.questItem2 = (int)5;
+			Script_Quests_and_Counter counter = (Script_Quests_and_Counter)GetComponent(typeof(Script_Quests_and_Counter));
+			counter.questItem1 = 3;
+			counter.questItem2 = 5;
 		}
 		RenderSettings.fog = false;
 		GameObject.Find("LightWall").renderer.enabled = false;
@@ -151,14 +151,14 @@ public partial class Script_GameLogic : MonoBehaviour
 				element.gameObject.AddComponent(typeof(Script_Stream_Mesh_Logic));
 		}
 		if (SelectionObjectScript.selectedMap == 0)
-			if ((UnityEngine.Object)GameObject.Find("LandschaftsObjekt") != (UnityEngine.Object)null)
+			if (GameObject.Find("LandschaftsObjekt") != null)
 				UnityEngine.Object.Destroy(GameObject.Find("LandschaftsObjekt"));
-			else if ((UnityEngine.Object)GameObject.Find("LandschaftsObjekt2") != (UnityEngine.Object)null)
+			else if (GameObject.Find("LandschaftsObjekt2") != null)
 				UnityEngine.Object.Destroy(GameObject.Find("LandschaftsObjekt2"));
 		if (SelectionObjectScript.selectedMap == 1)
-			if ((UnityEngine.Object)GameObject.Find("LandschaftsObjekt") != (UnityEngine.Object)null)
+			if (GameObject.Find("LandschaftsObjekt") != null)
 				UnityEngine.Object.Destroy(GameObject.Find("LandschaftsObjekt"));
-			else if ((UnityEngine.Object)GameObject.Find("LandschaftsObjekt1") != (UnityEngine.Object)null)
+			else if (GameObject.Find("LandschaftsObjekt1") != null)
 				UnityEngine.Object.Destroy(GameObject.Find("LandschaftsObjekt1"));
 		LanguageFile = GameObject.Find("Language_Storage").GetComponent<Script_Language>();
 		if (pathObject.gameObject.animation.GetClip("Path_Move") != null)
@@ -166,23 +166,23 @@ public partial class Script_GameLogic : MonoBehaviour
 			yield return new WaitForSeconds(0.100f);
 			Debug.Log("wait " + GameObject.Find("PathObj_L1_Dif1").transform.position.ToString());
 		}
-		if ((UnityEngine.Object)GameObject.Find("PathObj_L" + System.Convert.ToString(SelectionObjectScript.currentLevel) + "_Dif" + System.Convert.ToString(SelectionObjectScript.difficulty)) != (UnityEngine.Object)null)
+		if (GameObject.Find("PathObj_L" + System.Convert.ToString(SelectionObjectScript.currentLevel) + "_Dif" + System.Convert.ToString(SelectionObjectScript.difficulty)) != null)
 			pathObject = GameObject.Find("PathObj_L" + System.Convert.ToString(SelectionObjectScript.currentLevel) + "_Dif" + System.Convert.ToString(SelectionObjectScript.difficulty)).transform;
 		pathDummy = GameObject.Find("Pathdummy").transform;
-		pathDummyScript = (Script_Pathdummy)((Component)pathDummy).GetComponent(typeof(Script_Pathdummy));
-		if ((UnityEngine.Object)pathObject == (UnityEngine.Object)null)
+		pathDummyScript = (Script_Pathdummy)pathDummy.GetComponent(typeof(Script_Pathdummy));
+		if (pathObject == null)
 			Debug.Log("Pathobject fehlt");
 		else
 			Debug.Log("pathobject! " + pathObject.gameObject.GetInstanceID().ToString());
-		if ((UnityEngine.Object)pathDummy == (UnityEngine.Object)null)
+		if (pathDummy == null)
 			Debug.Log("Pathdummy fehlt");
 		enemyListAnimationTime = new float[4000];
-		enemyList = new Transform[4000];
-		if ((UnityEngine.Object)pathObject.gameObject.animation.GetClip("Path_Move") == (UnityEngine.Object)null)
+		enemyList = new Transform[enemyListSegments * enemyListSegmentEntries];
+		if (pathObject.gameObject.animation.GetClip("Path_Move") == null)
 			Debug.Log("Animationsclip ist leer");
 		else
 			levelPath = (int)GameObject.Find("PathObj_L" + System.Convert.ToString(SelectionObjectScript.currentLevel) + "_Dif" + System.Convert.ToString(SelectionObjectScript.difficulty)).animation.GetClip("Path_Move").frameRate;
-		if ((UnityEngine.Object)pathObject.gameObject.animation.GetClip("Path_Move") != (UnityEngine.Object)null)
+		if (pathObject.gameObject.animation.GetClip("Path_Move") != null)
 			Debug.Log(pathObject.gameObject.animation.GetClip("Path_Move").length);
 		if (SelectionObjectScript.currentLevel == 0)
 			if (SelectionObjectScript.difficulty == 1)
@@ -195,13 +195,13 @@ public partial class Script_GameLogic : MonoBehaviour
 				playerNamesArray = (string[])setEnemiesPath1Dif4().ToBuiltin(typeof(string));
 			else if (SelectionObjectScript.difficulty == 5)
 				playerNamesArray = (string[])setEnemiesPath1Dif5().ToBuiltin(typeof(string));
-		if ((UnityEngine.Object)enemies[(int)0] == (UnityEngine.Object)null)
+		if (enemies[0] == null)
 			Debug.Log("enemies[0] fehlt");
 		else
 		{
-			enemyListPos = (int)0;
-			enemySlotNormalizedTime = new float[checked(enemyListSegments * enemyListSegmentEntries)];
-			enemySlotPosition = new float[checked(enemyListSegments * enemyListSegmentEntries)];
+			enemyListPos = 0;
+			enemySlotNormalizedTime = new float[enemyListSegments * enemyListSegmentEntries];
+			enemySlotPosition = new float[enemyListSegments * enemyListSegmentEntries];
 		}
 		yield return StartCoroutine(new LevelBuilder(this).GetEnumerator());
 	}
@@ -212,13 +212,13 @@ public partial class Script_GameLogic : MonoBehaviour
 		{
 			isPaused = System.Convert.ToBoolean(1 - System.Convert.ToInt32(isPaused));
 			if (isPaused)
-				Time.timeScale = (float)0;
+				Time.timeScale = 0;
 			else
-				Time.timeScale = (float)1;
+				Time.timeScale = 1;
 		}
-		if ((double)brownopacity < 1.000f || !loosing)
+		if (brownopacity < 1.000f || !loosing)
 			return;
-		brownopacity = (float)1;
+		brownopacity = 1;
 		if (!isPaused)
 		{
 			isPaused = true;
@@ -226,13 +226,13 @@ public partial class Script_GameLogic : MonoBehaviour
 		}
 		if (Input.GetKeyDown(KeyCode.F))
 		{
-			Time.timeScale = (float)1;
-			Application.LoadLevel((int)1);
+			Time.timeScale = 1;
+			Application.LoadLevel(1);
 		}
-		if (Input.touchCount > (int)0)
+		if (Input.touchCount > 0)
 		{
-			Time.timeScale = (float)1;
-			Application.LoadLevel((int)9);
+			Time.timeScale = 1;
+			Application.LoadLevel(9);
 		}
 	}
 
@@ -240,49 +240,49 @@ public partial class Script_GameLogic : MonoBehaviour
 	{
 		if (pathDummyScript == null)
 			return;
-		while (enemyListPos < enemyListSegments && (double)enemyListAnimationTime[(int)enemyListPos] < (double)pathDummyScript.getNormalizedTime(levelPath))
+		while (enemyListPos < enemyListSegments && enemyListAnimationTime[enemyListPos] < pathDummyScript.getNormalizedTime(levelPath))
 		{
-			for (int i = (int)0; i < enemyListSegmentEntries; i = checked(i + 1))
-				if ((UnityEngine.Object)enemyList[checked(enemyListPos * enemyListSegmentEntries + i)] != (UnityEngine.Object)null)
-					((Component)enemyList[checked(enemyListPos * enemyListSegmentEntries + i)]).gameObject.SetActiveRecursively(true);
-			enemyListPos = checked(enemyListPos + 1);
+			for (int i = 0; i < enemyListSegmentEntries; i++)
+				if (enemyList[enemyListPos * enemyListSegmentEntries + i] != null)
+					enemyList[enemyListPos * enemyListSegmentEntries + i].gameObject.SetActiveRecursively(true);
+			enemyListPos++;
 		}
-		if (spawnedBugs <= (int)2 && !(UnityEngine.Random.value * 100f <= 99.985f))
+		if (spawnedBugs <= 2 && !(UnityEngine.Random.value * 100f <= 99.985f))
 		{
-			UnityEngine.Object.Instantiate(Bug, ((Component)this).transform.position, Quaternion.identity);
-			spawnedBugs = checked(spawnedBugs + 1);
+			UnityEngine.Object.Instantiate(Bug, transform.position, Quaternion.identity);
+			spawnedBugs++;
 		}
-		if (!ending && (double)pathDummyScript.getNormalizedTime(levelPath) > 0.970f && !loosing)
+		if (!ending && pathDummyScript.getNormalizedTime(levelPath) > 0.970f && !loosing)
 		{
-			AdjustSpeed((int)0);
-			currentSpeed = (int)0;
+			AdjustSpeed(0);
+			currentSpeed = 0;
 			if (PlayerPrefs.GetInt("selectedChara") == 0)
-				PlayerPrefs.SetFloat("currentWater", KesselScript.waterAmount * ((float)16 * (0.880f + KesselScript.WaterBucketLevel * 0.060f)));
+				PlayerPrefs.SetFloat("currentWater", KesselScript.waterAmount * (16 * (0.880f + KesselScript.WaterBucketLevel * 0.060f)));
 			if (PlayerPrefs.GetInt("selectedChara") == 1)
-				PlayerPrefs.SetFloat("currentWater", KesselScript.waterAmount * ((float)12 * (0.880f + KesselScript.WaterBucketLevel * 0.060f)));
+				PlayerPrefs.SetFloat("currentWater", KesselScript.waterAmount * (12 * (0.880f + KesselScript.WaterBucketLevel * 0.060f)));
 			ending = true;
 			endFade = true;
 		}
-		if (!loosing && !(KesselScript.waterAmount > (int)0))
+		if (!loosing && !(KesselScript.waterAmount > 0))
 		{
 			loosing = true;
 			endFade = true;
 		}
-		if (startFade && !(brownopacity <= (int)0))
+		if (startFade && !(brownopacity <= 0))
 		{
 			brownopacity -= 0.010f;
-			if (!(brownopacity > (int)0))
+			if (!(brownopacity > 0))
 			{
 				startFade = false;
-				brownopacity = (float)0;
+				brownopacity = 0;
 			}
 		}
-		if (endFade && !((double)brownopacity > 1.000f))
+		if (endFade && !(brownopacity > 1.000f))
 		{
 			brownopacity += 0.015f;
-			if ((double)brownopacity >= 1.000f && ending)
+			if (brownopacity >= 1.000f && ending)
 			{
-				brownopacity = (float)1;
+				brownopacity = 1;
 				End_of_Line();
 			}
 		}
