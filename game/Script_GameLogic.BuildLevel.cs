@@ -70,7 +70,7 @@ public partial class Script_GameLogic : MonoBehaviour {
                     huts[i].transform.eulerAngles = gameLogic.hutAngles[gameLogic.levelPath];
                 }
                 gameLogic.isPaused = false;
-                gameLogic.pathDummyScript = ((Script_Pathdummy)((gameLogic.pathDummy.GetComponent(typeof(Script_Pathdummy))) as Script_Pathdummy));
+                gameLogic.pathDummyScript = (gameLogic.pathDummy.GetComponent(typeof(Script_Pathdummy)) as Script_Pathdummy);
                 gameLogic.EndingPosition = GameObject.Find("Sponsor").transform.position;
                 gameLogic.pathDummyScript.init(gameLogic.levelPath);
                 enemyLetters = "aAsSrRwW?GlL?P?ChH?p?g?c";
@@ -254,7 +254,7 @@ public partial class Script_GameLogic : MonoBehaviour {
                 i = 0;
                 for (; i < gameLogic.enemyListSegments; i++) {
                     checked {
-                        gameLogic.enemyListAnimationTime[i] = (float)(i+0)/(float)(gameLogic.enemyListSegments+0)-0.2f;
+                        gameLogic.enemyListAnimationTime[i] = (float)i/gameLogic.enemyListSegments-0.2f;
                     }
                 }
                 lastSegment = -423423;
@@ -265,7 +265,7 @@ public partial class Script_GameLogic : MonoBehaviour {
                         alternative = ((int)(UnityEngine.Random.value*2.999999f));
                         row = 0;
                         while (row < 8) {
-                            normalizedTime = ((float)(i*8+row)/((float)blockCount*8f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
+                            normalizedTime = ((float)(i*8+row)/(blockCount*8f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
                             object cell = enemyTable[(i*8+row)*3+alternative];
                             if (!(cell is string)) {
                                 cell = Boo.Lang.Runtime.RuntimeServices.Coerce(cell, typeof(string));
@@ -280,13 +280,13 @@ public partial class Script_GameLogic : MonoBehaviour {
                             gameLogic.pathDummy.animation.Sample();
                             gameLogic.pathDummyTarget.animation.Sample();
                             gameLogic.pathDummyScript.lookAt();
-                            j = (int) 0;
+                            j = 0;
                             while (j < 5) {
-                                letterIndex = enemyLetters.IndexOf(pattern[j], (int) 0);
+                                letterIndex = enemyLetters.IndexOf(pattern[j], 0);
                                 if (letterIndex >= 0) {
                                     laneOffset = ((gameLogic.pathDummy.right*(j-2))*1.1f);
                                     spawnPosition = (gameLogic.pathDummy.position+laneOffset);
-                                    spawnPosition.y = ((float) -1);
+                                    spawnPosition.y = -1;
                                     enemy = null;
                                     if (letterIndex/2 == 7) {
                                         enemy = ((Transform)UnityEngine.Object.Instantiate(gameLogic.enemies[letterIndex/2], gameLogic.pathDummyScript.GetPos(), gameLogic.pathDummyScript.GetRot()));
@@ -299,9 +299,9 @@ public partial class Script_GameLogic : MonoBehaviour {
                                     scale.x = scaleX;
                                     enemy.transform.localScale = scale;
                                     enemy.gameObject.AddComponent(typeof(Script_Spawn_Despawn));
-                                    spawnDespawn = ((Script_Spawn_Despawn)((enemy.GetComponent(typeof(Script_Spawn_Despawn))) as Script_Spawn_Despawn));
+                                    spawnDespawn = (enemy.GetComponent(typeof(Script_Spawn_Despawn)) as Script_Spawn_Despawn);
                                     spawnDespawn.InitAndHide(gameLogic.enemyListAnimationTime[segment]<=0 ? 1 : 0.0f);
-                                    oncomingEnemy = ((Script_Enemy_Entgegenkommend)((enemy.GetComponent(typeof(Script_Enemy_Entgegenkommend))) as Script_Enemy_Entgegenkommend));
+                                    oncomingEnemy = (enemy.GetComponent(typeof(Script_Enemy_Entgegenkommend)) as Script_Enemy_Entgegenkommend);
                                     if (oncomingEnemy) {
                                         oncomingEnemy.Init(1.1f*(j-2), gameLogic.pathDummyScript.GetName(gameLogic.levelPath), normalizedTime, gameLogic.pathDummyScript.GetSpeed(gameLogic.levelPath), gameLogic.pathDummyScript.GetPos());
                                     }
@@ -323,14 +323,14 @@ public partial class Script_GameLogic : MonoBehaviour {
                 normalList = new UnityScript.Lang.Array();
                 uvList = new UnityScript.Lang.Array();
                 vertexCount = 0;
-                pathOffset = new Vector3(0+0, -1.75f, 0+0);
+                pathOffset = new Vector3(0, -1.75f, 0);
                 j = 0;
                 while (j < gameLogic.pathDummyScript.levelPathClips.Length) {
                     gameLogic.pathDummyScript.init(j);
                     i = 0;
                     while (i < pointCount) {
                         checked {
-                            pointTime = ((float)(i+0)/((float)pointCount-1f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
+                            pointTime = ((float)i/(pointCount-1f)*(gameLogic.normalizedEnd-gameLogic.normalizedStart)+gameLogic.normalizedStart);
                             gameLogic.pathDummyScript.setFrame(pointTime, j);
                             gameLogic.pathDummyScript.lookAt();
                             gameLogic.pathDummy.animation.Sample();
@@ -356,8 +356,8 @@ public partial class Script_GameLogic : MonoBehaviour {
                                     vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
                                     normalList.Push(Vector3.up);
                                     normalList.Push(Vector3.up);
-                                    uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
-                                    uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                    uvList.Push(new Vector2(0, vertexCount*gameLogic.pathStretch));
+                                    uvList.Push(new Vector2(0.5f, vertexCount*gameLogic.pathStretch));
                                     triangleList.Push(vertexCount);
                                     triangleList.Push(vertexCount+1);
                                     triangleList.Push(vertexCount-2);
@@ -372,14 +372,14 @@ public partial class Script_GameLogic : MonoBehaviour {
                                         vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
                                         normalList.Push(Vector3.up);
                                         normalList.Push(Vector3.up);
-                                        uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
-                                        uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                        uvList.Push(new Vector2(0, vertexCount*gameLogic.pathStretch));
+                                        uvList.Push(new Vector2(0.5f, vertexCount*gameLogic.pathStretch));
                                         vertexList.Push((gameLogic.pathDummy.position-gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
                                         vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
                                         normalList.Push(Vector3.up);
                                         normalList.Push(Vector3.up);
-                                        uvList.Push(new Vector2(0.5f, ((float) 0)));
-                                        uvList.Push(new Vector2(1, ((float) 0)));
+                                        uvList.Push(new Vector2(0.5f, 0));
+                                        uvList.Push(new Vector2(1, 0));
                                         triangleList.Push(vertexCount);
                                         triangleList.Push(vertexCount+1);
                                         triangleList.Push(vertexCount-2);
@@ -409,8 +409,8 @@ public partial class Script_GameLogic : MonoBehaviour {
                                             vertexList.Push((gameLogic.pathDummy.position+gameLogic.pathDummy.right*gameLogic.pathWidth+pathOffset));
                                             normalList.Push(Vector3.up);
                                             normalList.Push(Vector3.up);
-                                            uvList.Push(new Vector2(((float) 0), (float)vertexCount*gameLogic.pathStretch));
-                                            uvList.Push(new Vector2(0.5f, (float)vertexCount*gameLogic.pathStretch));
+                                            uvList.Push(new Vector2(0, vertexCount*gameLogic.pathStretch));
+                                            uvList.Push(new Vector2(0.5f, vertexCount*gameLogic.pathStretch));
                                             triangleList.Push(vertexCount);
                                             triangleList.Push(vertexCount+1);
                                             triangleList.Push(vertexCount-2);
@@ -431,7 +431,7 @@ public partial class Script_GameLogic : MonoBehaviour {
                 triangles = ((int[])triangleList.ToBuiltin(typeof(int)));
                 normals = ((Vector3[])normalList.ToBuiltin(typeof(Vector3)));
                 uvs = ((Vector2[])uvList.ToBuiltin(typeof(Vector2)));
-                meshFilter = ((MeshFilter)((gameLogic.pathObject.GetComponent(typeof(MeshFilter))) as MeshFilter));
+                meshFilter = (gameLogic.pathObject.GetComponent(typeof(MeshFilter)) as MeshFilter);
                 meshFilter.mesh = mesh;
                 mesh.vertices = vertices;
                 mesh.uv = uvs;
