@@ -98,9 +98,8 @@ public partial class Script_GameLogic : UnityEngine.MonoBehaviour
         
         if ((this.startFade || this.endFade))
         {
-            float fadeAlpha = this.brownopacity;
             UnityEngine.Color fadeColor = UnityEngine.GUI.color;
-            fadeColor.a = fadeAlpha;
+            fadeColor.a = this.brownopacity;
             UnityEngine.GUI.color = fadeColor;
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-1, -1, (UnityEngine.Screen.width + 2),
                             (UnityEngine.Screen.height + 2)), this.Brownlay);
@@ -108,9 +107,8 @@ public partial class Script_GameLogic : UnityEngine.MonoBehaviour
         
         if (this.loosing)
         {
-            float loseAlpha = (this.brownopacity * 1.6F);
             UnityEngine.Color loseColor = UnityEngine.GUI.color;
-            loseColor.a = loseAlpha;
+            loseColor.a = (this.brownopacity * 1.6F);
             UnityEngine.GUI.color = loseColor;
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(112, 32, this.LooseImage.width,
                             this.LooseImage.height), this.LooseImage);
