@@ -122,13 +122,12 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         } else UnityEngine.PlayerPrefs.SetString("SponsorName", "Welbefen");
     }
     public virtual void Update() {
-        bool firstTouch = true;
         UnityEngine.MonoBehaviour.print("MainMenuScene.js Update()");
         if (ending) endFade += UnityEngine.Time.deltaTime;
         int touchCount = UnityEngine.Input.touchCount;
         if (touchCount == 0) return;
         UnityEngine.Vector2 delta = UnityEngine.Input.GetTouch(0).deltaPosition;
-        if (startingPosition == firstTouch) {
+        if (startingPosition) {
             startingPosition = false;
             startingAnimation = true;
         }
@@ -145,7 +144,6 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             touches = UnityEngine.Input.touches;
             for (touchTotal = ((System.Array)touches).Length; touchIndex < touchTotal; touchIndex = checked(touchIndex + 1)) if (touches[touchIndex].phase == UnityEngine.TouchPhase.Began) {
                 ray = UnityEngine.Camera.main.ScreenPointToRay(touches[touchIndex].position);
-                hit = default(UnityEngine.RaycastHit);
                 if (UnityEngine.Physics.Raycast(ray, out hit)) {
                     if (((UnityEngine.Component)hit.collider).gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement) {
                         if ((UnityEngine.Object)grownObject != (UnityEngine.Object)null && ((UnityEngine.Object)grownObject).name != ((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name) {
@@ -741,8 +739,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
     }
     public virtual System.Collections.IEnumerator DisplayFlag(int flagnumber, float globeRotation) {
         if ((bool)(UnityEngine.Object)labelScript) labelScript.StartCoroutine_Auto(labelScript.FadeOut());
-        int flag = flagnumber;
-        if (flag == 1) labelScript = (LabelScript)LabelGame.GetComponent("LabelScript"); else if (flag == 2) labelScript = (LabelScript)LabelWV.GetComponent("LabelScript"); else if (flag == 3) labelScript = (LabelScript)LabelWasser.GetComponent("LabelScript"); else if (flag == 4) labelScript = (LabelScript)LabelSponsor.GetComponent("LabelScript"); else if (flag == 5) labelScript = (LabelScript)LabelHilfe.GetComponent("LabelScript"); else if (flag == 6) labelScript = (LabelScript)LabelGeschenke.GetComponent("LabelScript"); else if (flag == 7) labelScript = (LabelScript)LabelHighscore.GetComponent("LabelScript"); else if (flag == 8) labelScript = (LabelScript)LabelFace.GetComponent("LabelScript");
+        if (flagnumber == 1) labelScript = (LabelScript)LabelGame.GetComponent("LabelScript"); else if (flagnumber == 2) labelScript = (LabelScript)LabelWV.GetComponent("LabelScript"); else if (flagnumber == 3) labelScript = (LabelScript)LabelWasser.GetComponent("LabelScript"); else if (flagnumber == 4) labelScript = (LabelScript)LabelSponsor.GetComponent("LabelScript"); else if (flagnumber == 5) labelScript = (LabelScript)LabelHilfe.GetComponent("LabelScript"); else if (flagnumber == 6) labelScript = (LabelScript)LabelGeschenke.GetComponent("LabelScript"); else if (flagnumber == 7) labelScript = (LabelScript)LabelHighscore.GetComponent("LabelScript"); else if (flagnumber == 8) labelScript = (LabelScript)LabelFace.GetComponent("LabelScript");
         labelScript.StartCoroutine_Auto(labelScript.ShowUp());
         rotationLocked = true;
         rotationSpeed = 0;
