@@ -94,7 +94,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
     public virtual void Start() {
         UnityEngine.MonoBehaviour.print("MainMenuScene.js Start()");
         Persister = UnityEngine.GameObject.Find("Persister");
-        if ((bool)(UnityEngine.Object)Persister) SelectionObjectScript = (Script_PersistentFacts)Persister.GetComponent("Script_PersistentFacts");
+        if (Persister) SelectionObjectScript = (Script_PersistentFacts)Persister.GetComponent("Script_PersistentFacts");
         Texter = UnityEngine.GameObject.Find("Singleton_TextData");
         TextObjectScript = (Script_Language)Texter.GetComponent("Script_Language");
         layoutOffset = 30;
@@ -142,17 +142,17 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             if (!rotationLocked) rotationSpeed = -delta.x / 4f;
             touchIndex = 0;
             touches = UnityEngine.Input.touches;
-            for (touchTotal = ((System.Array)touches).Length; touchIndex < touchTotal; touchIndex = checked(touchIndex + 1)) if (touches[touchIndex].phase == UnityEngine.TouchPhase.Began) {
+            for (touchTotal = touches.Length; touchIndex < touchTotal; ++touchIndex) if (touches[touchIndex].phase == UnityEngine.TouchPhase.Began) {
                 ray = UnityEngine.Camera.main.ScreenPointToRay(touches[touchIndex].position);
                 if (UnityEngine.Physics.Raycast(ray, out hit)) {
-                    if (((UnityEngine.Component)hit.collider).gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement) {
-                        if ((UnityEngine.Object)grownObject != (UnityEngine.Object)null && ((UnityEngine.Object)grownObject).name != ((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name) {
+                    if (hit.collider.gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement) {
+                        if (grownObject != null && grownObject.name != hit.collider.gameObject.name) {
                             StartCoroutine_Auto(ShrinkAnimation(grownObject, grownSize));
                             shrinking = true;
-                            grownSize = ((UnityEngine.Component)hit.collider).gameObject.transform.localScale;
-                            StartCoroutine_Auto(GrowAnimation(((UnityEngine.Component)hit.collider).gameObject));
+                            grownSize = hit.collider.gameObject.transform.localScale;
+                            StartCoroutine_Auto(GrowAnimation(hit.collider.gameObject));
                             growing = true;
-                            hitName = ((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name;
+                            hitName = hit.collider.gameObject.name;
                             if (hitName == "IconSpiel") StartCoroutine_Auto(DisplayFlag(1, 44f)); else if (hitName == "IconWorldVision") StartCoroutine_Auto(DisplayFlag(2, 21.5f)); else if (hitName == "IconWater") StartCoroutine_Auto(DisplayFlag(3, 331.5f)); else if (hitName == "IconSponsor") StartCoroutine_Auto(DisplayFlag(4, 60.5f)); else if (hitName == "IconHelp") StartCoroutine_Auto(DisplayFlag(5, 281.5f)); else if (hitName == "IconAchievement") StartCoroutine_Auto(DisplayFlag(6, 151f)); else if (hitName == "IconHighscore") {
                                 StartCoroutine_Auto(DisplayFlag(7, 14.5f));
                                 DebugText = "Hit High";
@@ -161,12 +161,12 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                                 DebugText = "Hit Face";
                             }
                         }
-                        if ((UnityEngine.Object)grownObject != (UnityEngine.Object)null && ((UnityEngine.Object)grownObject).name == ((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name) DisplaySubmenu(((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name + string.Empty);
-                        if ((UnityEngine.Object)grownObject == (UnityEngine.Object)null) {
-                            grownSize = ((UnityEngine.Component)hit.collider).gameObject.transform.localScale;
-                            StartCoroutine_Auto(GrowAnimation(((UnityEngine.Component)hit.collider).gameObject));
+                        if (grownObject != null && grownObject.name == hit.collider.gameObject.name) DisplaySubmenu(hit.collider.gameObject.name + string.Empty);
+                        if (grownObject == null) {
+                            grownSize = hit.collider.gameObject.transform.localScale;
+                            StartCoroutine_Auto(GrowAnimation(hit.collider.gameObject));
                             growing = true;
-                            iconName = ((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name;
+                            iconName = hit.collider.gameObject.name;
                             if (iconName == "IconSpiel") StartCoroutine_Auto(DisplayFlag(1, 44f)); else if (iconName == "IconWorldVision") StartCoroutine_Auto(DisplayFlag(2, 21.5f)); else if (iconName == "IconWater") StartCoroutine_Auto(DisplayFlag(3, 331.5f)); else if (iconName == "IconSponsor") StartCoroutine_Auto(DisplayFlag(4, 60.5f)); else if (iconName == "IconHelp") StartCoroutine_Auto(DisplayFlag(5, 281.5f)); else if (iconName == "IconAchievement") StartCoroutine_Auto(DisplayFlag(6, 151f)); else if (iconName == "IconHighscore") {
                                 StartCoroutine_Auto(DisplayFlag(7, 14.5f));
                                 DebugText = "Hit High";
@@ -176,9 +176,9 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                             }
                         }
                     }
-                    if (((UnityEngine.Component)hit.collider).gameObject.tag == "Label") {
-                        hitLabel = (LabelScript)((UnityEngine.Component)hit.collider).gameObject.GetComponent("LabelScript");
-                        if (hitLabel.isActive) DisplaySubmenu(((UnityEngine.Object)((UnityEngine.Component)hit.collider).gameObject).name + string.Empty);
+                    if (hit.collider.gameObject.tag == "Label") {
+                        hitLabel = (LabelScript)hit.collider.gameObject.GetComponent("LabelScript");
+                        if (hitLabel.isActive) DisplaySubmenu(hit.collider.gameObject.name + string.Empty);
                     }
                 }
             }
@@ -196,7 +196,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
     }
@@ -223,7 +223,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         if (displayGUISponsor || displayGUIWorld || displayGUIHelp || displayGUIWater || displayGUIWater2 || displayGUIFace || displayGUIHighscore || displayGUIAchievement) {
             touchspeed *= 0.87f;
             if (!(touchspeed >= 0.01f) && !(touchspeed <= -0.01f)) touchspeed = 0;
-            if (touchspeed != 0) layoutOffset = (int)((float)layoutOffset - UnityEngine.Mathf.Round(touchspeed));
+            if (touchspeed != 0) layoutOffset = (int)(layoutOffset - UnityEngine.Mathf.Round(touchspeed));
             if (!(blacklaydarken >= 0.5f)) blacklaydarken += 0.005f;
         }
     }
@@ -247,7 +247,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), overlay);
             if (!(endFade < 1f)) UnityEngine.Application.LoadLevel(2);
         }
-        if ((UnityEngine.Object)UnityEngine.GUI.skin != (UnityEngine.Object)WDWGuiStyle) UnityEngine.GUI.skin = WDWGuiStyle;
+        if (UnityEngine.GUI.skin != WDWGuiStyle) UnityEngine.GUI.skin = WDWGuiStyle;
         if (debug) UnityEngine.GUI.Label(new UnityEngine.Rect(0, 0, 300, 500), DebugText);
         if (displayGUIWater) {
             layoutLenght = 350;
@@ -258,12 +258,12 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(10, 110, Overlay1.width, Overlay1.height), Overlay1);
             UnityEngine.GUILayout.Label(TextObjectScript.prTextAssets[7], "TextBorderWhite");
             UnityEngine.GUILayout.Label(Water1);
-            for (glass = 0; glass < numberOfGlasses; ++glass) UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(20 + WaterIcon1.width * glass), 120, WaterIcon1.width, WaterIcon1.height), WaterIcon1);
+            for (glass = 0; glass < numberOfGlasses; ++glass) UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(20 + WaterIcon1.width * glass, 120, WaterIcon1.width, WaterIcon1.height), WaterIcon1);
             for (emptyGlass = numberOfGlasses; emptyGlass < 5; ++emptyGlass) {
                 guiColor = UnityEngine.GUI.color;
                 guiColor.a = 0.2f;
                 UnityEngine.GUI.color = guiColor;
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(20 + WaterIcon1.width * emptyGlass), 120, WaterIcon1.width, WaterIcon1.height), WaterIcon1);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(20 + WaterIcon1.width * emptyGlass, 120, WaterIcon1.width, WaterIcon1.height), WaterIcon1);
                 guiColor = UnityEngine.GUI.color;
                 guiColor.a = 1f;
                 UnityEngine.GUI.color = guiColor;
@@ -278,12 +278,12 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 guiColor.a = 1f;
                 UnityEngine.GUI.color = guiColor;
             }
-            for (canister = 0; canister < numberOfCarnisters; ++canister) UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(20 + WaterIcon3.width * canister), 140 + WaterIcon1.height + WaterIcon2.height, WaterIcon3.width, WaterIcon3.height), WaterIcon3);
+            for (canister = 0; canister < numberOfCarnisters; ++canister) UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(20 + WaterIcon3.width * canister, 140 + WaterIcon1.height + WaterIcon2.height, WaterIcon3.width, WaterIcon3.height), WaterIcon3);
             for (emptyCanister = numberOfCarnisters; emptyCanister < 5; ++emptyCanister) {
                 guiColor = UnityEngine.GUI.color;
                 guiColor.a = 0.2f;
                 UnityEngine.GUI.color = guiColor;
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(20 + WaterIcon3.width * emptyCanister), 140 + WaterIcon1.height + WaterIcon2.height, WaterIcon3.width, WaterIcon3.height), WaterIcon3);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(20 + WaterIcon3.width * emptyCanister, 140 + WaterIcon1.height + WaterIcon2.height, WaterIcon3.width, WaterIcon3.height), WaterIcon3);
                 guiColor = UnityEngine.GUI.color;
                 guiColor.a = 1f;
                 UnityEngine.GUI.color = guiColor;
@@ -307,13 +307,13 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             guiColor = UnityEngine.GUI.color;
             guiColor.a = 1f;
             UnityEngine.GUI.color = guiColor;
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(250, 150, (float)(BrickUnder.width * brickPercentage), BrickUnder.height), BrickUnder);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(250, 150, BrickUnder.width * brickPercentage, BrickUnder.height), BrickUnder);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(248, 148, BrickOver.width, BrickOver.height), BrickOver);
             for (brick = 0; brick < numberOfBricks; ++brick) {
                 guiColor = UnityEngine.GUI.color;
                 guiColor.a = 1f / numberOfBricks * (brick + 1f);
                 UnityEngine.GUI.color = guiColor;
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(335 - (float)(Brick.width * 0.2f * brick), 228, Brick.width, Brick.height), Brick);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(335 - Brick.width * 0.2f * brick, 228, Brick.width, Brick.height), Brick);
             }
             guiColor = UnityEngine.GUI.color;
             guiColor.a = 1f;
@@ -347,7 +347,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIWater2) {
@@ -389,33 +389,33 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             fullCounter = 0;
             for (row = 0; row < 80; ++row) if (row % 2 == 1) {
                 oddColumn = 0;
-                for (; oddColumn <= 20; ++oddColumn) if (!(checked(fullCounter + 20) >= (float)(percentage * 1600f))) {
-                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(230 + oddColumn * 9), layoutLenght + layoutOffset - 50 - row * 5, 185, 5), ZiegelLine1);
-                    fullCounter = checked(fullCounter + 20);
+                for (; oddColumn <= 20; ++oddColumn) if (!(fullCounter + 20 >= percentage * 1600f)) {
+                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(230 + oddColumn * 9, layoutLenght + layoutOffset - 50 - row * 5, 185, 5), ZiegelLine1);
+                    fullCounter += 20;
                     oddColumn = 20;
                 } else {
-                    if (!(fullCounter >= (float)(percentage * 1600f))) {
+                    if (!(fullCounter >= percentage * 1600f)) {
                         guiColor = UnityEngine.GUI.color;
                         guiColor.a = 1f;
                         UnityEngine.GUI.color = guiColor;
-                        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(230 + oddColumn * 9), layoutLenght + layoutOffset - 50 - row * 5, 9, 5), ZiegelVoll);
+                        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(230 + oddColumn * 9, layoutLenght + layoutOffset - 50 - row * 5, 9, 5), ZiegelVoll);
                     }
-                    fullCounter = checked(fullCounter + 1);
+                    fullCounter++;
                 }
             } else {
                 evenColumn = 0;
-                for (; evenColumn < 20; ++evenColumn) if (!(checked(fullCounter + 20) >= (float)(percentage * 1600f))) {
-                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(230 + evenColumn * 9), layoutLenght + layoutOffset - 50 - row * 5, 185, 5), ZiegelLine2);
-                    fullCounter = checked(fullCounter + 20);
+                for (; evenColumn < 20; ++evenColumn) if (!(fullCounter + 20 >= percentage * 1600f)) {
+                    UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(230 + evenColumn * 9, layoutLenght + layoutOffset - 50 - row * 5, 185, 5), ZiegelLine2);
+                    fullCounter += 20;
                     evenColumn = 20;
                 } else {
-                    if (!(fullCounter >= (float)(percentage * 1600f))) {
+                    if (!(fullCounter >= percentage * 1600f)) {
                         guiColor = UnityEngine.GUI.color;
                         guiColor.a = 1f;
                         UnityEngine.GUI.color = guiColor;
-                        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(230 + evenColumn * 9 + 5), layoutLenght + layoutOffset - 50 - row * 5, 9, 5), ZiegelVoll);
+                        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(230 + evenColumn * 9 + 5, layoutLenght + layoutOffset - 50 - row * 5, 9, 5), ZiegelVoll);
                     }
-                    fullCounter = checked(fullCounter + 1);
+                    fullCounter++;
                 }
             }
             guiColor = UnityEngine.GUI.color;
@@ -435,7 +435,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIHelp) {
@@ -472,7 +472,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIWorld) {
@@ -497,7 +497,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUISponsor) {
@@ -522,7 +522,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIFace) {
@@ -561,7 +561,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIHighscore) {
@@ -628,7 +628,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
         if (displayGUIAchievement) {
@@ -659,7 +659,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                 displayGUIFace = false;
                 displayGUIHighscore = false;
                 displayGUIAchievement = false;
-                layoutOffset = (int)((float)UnityEngine.Screen.width / 10f);
+                layoutOffset = (int)(UnityEngine.Screen.width / 10f);
             }
         }
     }
@@ -677,7 +677,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             scale.z = @object.transform.localScale.z * 1.03f;
             @object.transform.localScale = scale;
             yield return new UnityEngine.WaitForEndOfFrame();
-            growTimer = checked(growTimer + 1);
+            growTimer++;
         }
         int shrinkTimer = 0;
         while (shrinkTimer <= 5) {
@@ -691,7 +691,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             scale.z = @object.transform.localScale.z / 1.02f;
             @object.transform.localScale = scale;
             yield return new UnityEngine.WaitForEndOfFrame();
-            shrinkTimer = checked(shrinkTimer + 1);
+            shrinkTimer++;
         }
         grownObject = @object;
         growing = false;
@@ -710,7 +710,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
             scale.z = @object.transform.localScale.z / 1.02f;
             @object.transform.localScale = scale;
             yield return new UnityEngine.WaitForEndOfFrame();
-            growTimer = checked(growTimer + 1);
+            growTimer++;
         }
         @object.transform.localScale = oldSize;
         shrinking = false;
@@ -738,19 +738,19 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         }
     }
     public virtual System.Collections.IEnumerator DisplayFlag(int flagnumber, float globeRotation) {
-        if ((bool)(UnityEngine.Object)labelScript) labelScript.StartCoroutine_Auto(labelScript.FadeOut());
+        if (labelScript) labelScript.StartCoroutine_Auto(labelScript.FadeOut());
         if (flagnumber == 1) labelScript = (LabelScript)LabelGame.GetComponent("LabelScript"); else if (flagnumber == 2) labelScript = (LabelScript)LabelWV.GetComponent("LabelScript"); else if (flagnumber == 3) labelScript = (LabelScript)LabelWasser.GetComponent("LabelScript"); else if (flagnumber == 4) labelScript = (LabelScript)LabelSponsor.GetComponent("LabelScript"); else if (flagnumber == 5) labelScript = (LabelScript)LabelHilfe.GetComponent("LabelScript"); else if (flagnumber == 6) labelScript = (LabelScript)LabelGeschenke.GetComponent("LabelScript"); else if (flagnumber == 7) labelScript = (LabelScript)LabelHighscore.GetComponent("LabelScript"); else if (flagnumber == 8) labelScript = (LabelScript)LabelFace.GetComponent("LabelScript");
         labelScript.StartCoroutine_Auto(labelScript.ShowUp());
         rotationLocked = true;
         rotationSpeed = 0;
-        float destination = (float)(globeRotation - globus.transform.localEulerAngles.y);
+        float destination = globeRotation - globus.transform.localEulerAngles.y;
         if (!(destination <= 180f)) destination = -(360 - destination);
         if (!(destination >= -180f)) destination = -(-360 - destination);
         int rotationTimer = 0;
         while (rotationTimer < 20) {
             globus.transform.Rotate(0, destination / 20f, 0);
             yield return new UnityEngine.WaitForEndOfFrame();
-            rotationTimer = checked(rotationTimer + 1);
+            rotationTimer++;
         }
         rotationLocked = false;
     }
@@ -780,20 +780,20 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         float totalWater = UnityEngine.PlayerPrefs.GetFloat("WaterTotal");
         totalWater /= 250f;
         numberOfBricks = checked((int)UnityEngine.Mathf.Floor(totalWater));
-        totalWater = (float)((totalWater - UnityEngine.Mathf.Floor(totalWater)) * 250f);
-        brickPercentage = (float)(0.004f * totalWater);
+        totalWater = (totalWater - UnityEngine.Mathf.Floor(totalWater)) * 250f;
+        brickPercentage = 0.004f * totalWater;
         totalWater /= 50f;
         numberOfBarrels = checked((int)UnityEngine.Mathf.Floor(totalWater));
-        totalWater = (float)((totalWater - UnityEngine.Mathf.Floor(totalWater)) * 50f);
+        totalWater = (totalWater - UnityEngine.Mathf.Floor(totalWater)) * 50f;
         totalWater /= 10f;
         numberOfCarnisters = checked((int)UnityEngine.Mathf.Floor(totalWater));
-        totalWater = (float)((totalWater - UnityEngine.Mathf.Floor(totalWater)) * 10f);
+        totalWater = (totalWater - UnityEngine.Mathf.Floor(totalWater)) * 10f;
         totalWater /= 2f;
         numberOfBottles = checked((int)UnityEngine.Mathf.Floor(totalWater));
-        totalWater = (float)((totalWater - UnityEngine.Mathf.Floor(totalWater)) * 2f);
+        totalWater = (totalWater - UnityEngine.Mathf.Floor(totalWater)) * 2f;
         totalWater /= 0.4f;
         numberOfGlasses = checked((int)UnityEngine.Mathf.Floor(totalWater));
-        totalWater = (float)((totalWater - UnityEngine.Mathf.Floor(totalWater)) * 0.4f);
+        totalWater = (totalWater - UnityEngine.Mathf.Floor(totalWater)) * 0.4f;
     }
     public virtual void LeaveThisPlace() => ending = true;
     public virtual void ReplaceSponsor(UnityEngine.Texture2D replaceImage, string suffix) {
@@ -804,7 +804,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
         int length = checked((int)stream.Length);
         byte[] bytes = new byte[length];
         System.IO.BinaryReader reader = new System.IO.BinaryReader(stream);
-        for (int offset = 0, read = 0; offset < length; offset = checked(offset + read)) read = reader.Read(bytes, offset, checked(length - offset));
+        for (int offset = 0, read = 0; offset < length; offset += read) read = reader.Read(bytes, offset, length - offset);
         reader.Close();
         stream.Close();
         replaceImage.LoadImage(bytes);
