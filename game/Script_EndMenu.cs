@@ -19,8 +19,8 @@ public class Script_EndMenu : MonoBehaviour
 	public void Start()
 	{
 		persistentObject = GameObject.Find("Persister");
-		persistentScript = (Script_PersistentFacts)(object)persistentObject.GetComponent("Script_PersistentFacts");
-		if ((bool)persistentScript)
+		persistentScript = (Script_PersistentFacts)persistentObject.GetComponent("Script_PersistentFacts");
+		if (persistentScript)
 		{
 			selectedLevel = persistentScript.levelPath;
 			selectedChara = persistentScript.selectedCharacter;
@@ -37,9 +37,9 @@ public class Script_EndMenu : MonoBehaviour
 		GUI.skin = gameSkin;
 		if (stateStepper == 0)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.5f - 100f, (float)Screen.height * 0.25f - 40f, 200f, 40f), "Level Geschafft", (GUIStyle)"TextBorderWhite");
-			GUI.Label(new Rect((float)Screen.width * 0.5f - 100f, (float)Screen.height * 0.25f, 200f, 40f), (Mathf.Round(PlayerPrefs.GetFloat("currentWater") * 10f) / 10f) + " Liter Wasser", (GUIStyle)"TextBorderWhite");
-			if (GUI.Button(new Rect((float)Screen.width * 0.333f - 60f, (float)Screen.height * 0.5f - 30f, 120f, 60f), "Replay"))
+			GUI.Label(new Rect(Screen.width * 0.5f - 100f, Screen.height * 0.25f - 40f, 200f, 40f), "Level Geschafft", "TextBorderWhite");
+			GUI.Label(new Rect(Screen.width * 0.5f - 100f, Screen.height * 0.25f, 200f, 40f), (Mathf.Round(PlayerPrefs.GetFloat("currentWater") * 10f) / 10f) + " Liter Wasser", "TextBorderWhite");
+			if (GUI.Button(new Rect(Screen.width * 0.333f - 60f, Screen.height * 0.5f - 30f, 120f, 60f), "Replay"))
 			{
 				if (selectedChara == 0)
 				{
@@ -50,7 +50,7 @@ public class Script_EndMenu : MonoBehaviour
 					Application.LoadLevel(5);
 				}
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.666f - 60f, (float)Screen.height * 0.5f - 30f, 120f, 60f), "Menu"))
+			if (GUI.Button(new Rect(Screen.width * 0.666f - 60f, Screen.height * 0.5f - 30f, 120f, 60f), "Menu"))
 			{
 				Application.LoadLevel(8);
 			}
