@@ -167,7 +167,7 @@ public class Script_SelctionMenu : MonoBehaviour
         }
         if (stateStepper == 2)
         {
-            if ((bool)persistentScript)
+            if (persistentScript)
             {
                 persistentScript.selectedCharacter = selectedChara;
                 persistentScript.levelPath = selectedLevel;
