@@ -35,10 +35,10 @@ public class FPSScript : MonoBehaviour
 	{
 		timeleft -= Time.deltaTime;
 		accum += Time.timeScale / Time.deltaTime;
-		frames = checked(frames + 1);
+		frames++;
 		if (!(timeleft > 0f))
 		{
-			guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / ((float)frames)).ToString("f2"));
+			guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / frames).ToString("f2"));
 			timeleft = updateInterval;
 			accum = 0f;
 			frames = 0;
