@@ -29,24 +29,20 @@ public class LabelScript : MonoBehaviour {
 		MasterScript = (MainMenuScene)MasterObject.GetComponent("MainMenuScene");
 
 		
-		float value = 0;
 		Color tempColor = GetComponent<Renderer>().material.color;
-		tempColor.a = value;
+		tempColor.a = 0;
 		GetComponent<Renderer>().material.color = tempColor;
 		
-		value = 0;
 		Color tempColor2 = TextShower.GetComponent<Renderer>().material.color;
-		tempColor2.a = value;
+		tempColor2.a = 0;
 		TextShower.GetComponent<Renderer>().material.color = tempColor2;	
 		
-		value = 0;
 		Color tempColor3 = BackSide.GetComponent<Renderer>().material.color;
-		tempColor3.a = value;
+		tempColor3.a = 0;
 		BackSide.GetComponent<Renderer>().material.color = tempColor3;
 		
-		value = 0;
 		Color tempColor4 = Cordel.GetComponent<Renderer>().material.color;
-		tempColor4.a = value;
+		tempColor4.a = 0;
 		Cordel.GetComponent<Renderer>().material.color = tempColor4;
 		Cordel.GetComponent<Renderer>().enabled = false;
 
@@ -57,24 +53,20 @@ public class LabelScript : MonoBehaviour {
 		GetText();
 		int fadeInCounter = 0;
 		while (fadeInCounter <= fadeSpeed){
-			float value = 1.0f/fadeSpeed*fadeInCounter; 
 			Color tempColor = GetComponent<Renderer>().material.color;
-			tempColor.a = value;
+			tempColor.a = 1.0f/fadeSpeed*fadeInCounter;
 			GetComponent<Renderer>().material.color = tempColor;
 			
-			float value2 = 1.0f/fadeSpeed*fadeInCounter;
 			Color tempColor2 = TextShower.GetComponent<Renderer>().material.color;
-			tempColor2.a = value2;
+			tempColor2.a = 1.0f/fadeSpeed*fadeInCounter;
 			TextShower.GetComponent<Renderer>().material.color = tempColor2;	
 			
-			float value3 = 1.0f/fadeSpeed*fadeInCounter;
 			Color tempColor3 = BackSide.GetComponent<Renderer>().material.color;
-			tempColor3.a = value3;
+			tempColor3.a = 1.0f/fadeSpeed*fadeInCounter;
 			BackSide.GetComponent<Renderer>().material.color = tempColor3;
 			
-			float value4 = 1.0f/fadeSpeed*fadeInCounter;
 			Color tempColor4 = Cordel.GetComponent<Renderer>().material.color;
-			tempColor4.a = value4;
+			tempColor4.a = 1.0f/fadeSpeed*fadeInCounter;
 			Cordel.GetComponent<Renderer>().material.color = tempColor4;
 			
 			yield return new WaitForEndOfFrame();
@@ -87,24 +79,20 @@ public class LabelScript : MonoBehaviour {
 	public virtual IEnumerator  FadeOut (){
 		int fadeOutCounter = 0;
 		while (fadeOutCounter <= fadeSpeed){
-			float value = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter); 
 			Color tempColor = GetComponent<Renderer>().material.color;
-			tempColor.a = value;
+			tempColor.a = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			GetComponent<Renderer>().material.color = tempColor;
 			
-			float value2 = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			Color tempColor2 = TextShower.GetComponent<Renderer>().material.color;
-			tempColor2.a = value2;
+			tempColor2.a = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			TextShower.GetComponent<Renderer>().material.color = tempColor2;	
 			
-			float value3 = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			Color tempColor3 = BackSide.GetComponent<Renderer>().material.color;
-			tempColor3.a = value3;
+			tempColor3.a = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			BackSide.GetComponent<Renderer>().material.color = tempColor3;
 			
-			float value4 = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			Color tempColor4 = Cordel.GetComponent<Renderer>().material.color;
-			tempColor4.a = value4;
+			tempColor4.a = 1.0f/fadeSpeed*(fadeSpeed - fadeOutCounter);
 			Cordel.GetComponent<Renderer>().material.color = tempColor4;
 			
 			yield return new WaitForEndOfFrame();
