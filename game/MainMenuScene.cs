@@ -161,7 +161,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                                 DebugText = "Hit Face";
                             }
                         }
-                        if (grownObject != null && grownObject.name == hit.collider.gameObject.name) DisplaySubmenu(hit.collider.gameObject.name + string.Empty);
+                        if (grownObject != null && grownObject.name == hit.collider.gameObject.name) DisplaySubmenu(hit.collider.gameObject.name);
                         if (grownObject == null) {
                             grownSize = hit.collider.gameObject.transform.localScale;
                             StartCoroutine_Auto(GrowAnimation(hit.collider.gameObject));
@@ -178,7 +178,7 @@ public class MainMenuScene : UnityEngine.MonoBehaviour {
                     }
                     if (hit.collider.gameObject.tag == "Label") {
                         hitLabel = (LabelScript)hit.collider.gameObject.GetComponent("LabelScript");
-                        if (hitLabel.isActive) DisplaySubmenu(hit.collider.gameObject.name + string.Empty);
+                        if (hitLabel.isActive) DisplaySubmenu(hit.collider.gameObject.name);
                     }
                 }
             }
