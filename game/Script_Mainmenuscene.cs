@@ -318,10 +318,10 @@ public class Script_Mainmenuscene : MonoBehaviour
 		{
 			SelectionObjectScript = (Script_PersistentFacts)Persister.GetComponent(typeof(Script_PersistentFacts));
 		}
-		GameObject gameObject = GameObject.Find("Persistent_Ressource");
-		if (gameObject != null)
+		GameObject persistentResource = GameObject.Find("Persistent_Ressource");
+		if (persistentResource != null)
 		{
-			ScriptStream = (Script_Stream_Image)gameObject.GetComponent(typeof(Script_Stream_Image));
+			ScriptStream = (Script_Stream_Image)persistentResource.GetComponent(typeof(Script_Stream_Image));
 		}
 		SlotArray = new Vector2[300];
 		for (int i = 0; i < 300; i++)
@@ -639,8 +639,8 @@ public class Script_Mainmenuscene : MonoBehaviour
 	}
 	public virtual IEnumerator GrowAnimation(GameObject object2)
 	{
-		int flag = 0;
-		while (flag <= 10)
+		int growTimer = 0;
+		while (growTimer <= 10)
 		{
 			Vector3 localScale = object2.transform.localScale;
 			localScale.x = object2.transform.localScale.x * 1.03f;
@@ -652,7 +652,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			localScale3.z = object2.transform.localScale.z * 1.03f;
 			object2.transform.localScale = localScale3;
 			yield return new WaitForEndOfFrame();
-			flag++;
+			growTimer++;
 		}
 		int shrinkTimer = 0;
 		while (shrinkTimer <= 5)
@@ -852,12 +852,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 		{
 			destination = -(-360f - destination);
 		}
-		int flag = 0;
-		while (flag < 20)
+		int rotationStep = 0;
+		while (rotationStep < 20)
 		{
 			globus.transform.Rotate(0f, destination / 20f, 0f);
 			yield return new WaitForSeconds(0.02f);
-			flag++;
+			rotationStep++;
 		}
 		rotationLocked = false;
 	}
