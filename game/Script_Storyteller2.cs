@@ -525,8 +525,8 @@ public class Script_Storyteller2 : MonoBehaviour {
 
 			if(popup1){
 				
-				int fB = 158;
-				int fH = 80;
+				int popupH = 158;
+				int popupY = 80;
 				float helpFadeIn3 = 0.5f;
 				var tempColor3 = GUI.color;
 				tempColor3.a = helpFadeIn3;
@@ -537,8 +537,8 @@ public class Script_Storyteller2 : MonoBehaviour {
 				var tempColor4b = GUI.color;
 				tempColor4b.a = helpFadeIn4b;
 				GUI.color = tempColor4b;
-				GUILayout.BeginArea(new Rect((Screen.width/2f)-90, fH, 180, fB));
-				GUI.Box(new Rect(0,0,180, fB), string.Empty);
+				GUILayout.BeginArea(new Rect((Screen.width/2f)-90, popupY, 180, popupH));
+				GUI.Box(new Rect(0,0,180, popupH), string.Empty);
 				GUILayout.BeginVertical();
 				GUILayout.Space(4);
 				GUILayout.Label(TextObjectScript.prTextAssets[50], "TextBorderWhite");
@@ -588,8 +588,8 @@ public class Script_Storyteller2 : MonoBehaviour {
 				}
 			if(popup2){
 				
-				int Hi = 240;
-				int Hu = 50;
+				int popupH = 240;
+				int popupY = 50;
 				float helpFadeIn3 = 0.5f;
 				var tempColor3 = GUI.color;
 				tempColor3.a = helpFadeIn3;
@@ -600,8 +600,8 @@ public class Script_Storyteller2 : MonoBehaviour {
 				var tempColor1b = GUI.color;
 				tempColor1b.a = helpFade1;
 				GUI.color = tempColor1b;
-				GUILayout.BeginArea(new Rect((Screen.width/2)-180, Hu, 360, Hi));
-				GUI.Box(new Rect(0,0,360, Hi),string.Empty);
+				GUILayout.BeginArea(new Rect((Screen.width/2)-180, popupY, 360, popupH));
+				GUI.Box(new Rect(0,0,360, popupH),string.Empty);
 				GUILayout.BeginVertical();
 				GUILayout.Space(4);
 				GUILayout.Label(TextObjectScript.prTextAssets[50], "TextBorderWhite");
