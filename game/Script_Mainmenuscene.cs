@@ -577,7 +577,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 				}
 				if (grownObject != null && grownObject.name == ((Component)hitInfo.collider).gameObject.name)
 				{
-					DisplaySubmenu(RuntimeServices.op_Addition(((Component)hitInfo.collider).gameObject.name, string.Empty));
+					DisplaySubmenu(((Component)hitInfo.collider).gameObject.name + string.Empty);
 				}
 				if (grownObject == null)
 				{
@@ -632,7 +632,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 				LabelScript labelScript = (LabelScript)((Component)hitInfo.collider).gameObject.GetComponent(typeof(LabelScript));
 				if (labelScript.isActive)
 				{
-					DisplaySubmenu(RuntimeServices.op_Addition(((Component)hitInfo.collider).gameObject.name, string.Empty));
+					DisplaySubmenu(((Component)hitInfo.collider).gameObject.name + string.Empty);
 				}
 			}
 		}
@@ -794,7 +794,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 	}
 	public virtual IEnumerator DisplayFlag(int flagnumber, float globeRotation)
 	{
-		print(RuntimeServices.op_Addition("DisplayFlag", flagnumber));
+		print("DisplayFlag" + flagnumber);
 		if ((bool)labelScript)
 		{
 			labelScript.StartCoroutine_Auto(labelScript.FadeOut());
@@ -865,10 +865,10 @@ public class Script_Mainmenuscene : MonoBehaviour
 	{
 		WWWForm formPerc = new WWWForm();
 		formPerc.AddField("mode", "getPercentage");
-		formPerc.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formPerc.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formPerc.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formPerc.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formPerc.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formPerc.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formPerc.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formPerc.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingPerc = new WWW("http://app.example/api/hiscore_int.php", formPerc);
 		yield return sendingPerc;
 		if (string.IsNullOrEmpty(sendingPerc.error) && sendingPerc.isDone)
@@ -881,12 +881,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 	{
 		WWWForm formMyWater = new WWWForm();
 		formMyWater.AddField("mode", "getScore");
-		formMyWater.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formMyWater.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formMyWater.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formMyWater.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formMyWater.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("get highscore: ", PlayerPrefs.GetString("SponsorName")), " "), PlayerPrefs.GetString("SponsorID")), " "), PlayerPrefs.GetString("VersionNummer")), " "), PlayerPrefs.GetString("YourCountry")));
+		formMyWater.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formMyWater.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formMyWater.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formMyWater.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formMyWater.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
+		print("get highscore: " + PlayerPrefs.GetString("SponsorName") + " " + PlayerPrefs.GetString("SponsorID") + " " + PlayerPrefs.GetString("VersionNummer") + " " + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingMyWater = new WWW("http://app.example/api/hiscore_int.php", formMyWater);
 		yield return sendingMyWater;
 		if (string.IsNullOrEmpty(sendingMyWater.error) && sendingMyWater.isDone && sendingMyWater.text != "\t" && sendingMyWater.text != string.Empty)
@@ -931,11 +931,11 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateTopTen()
 	{
 		WWWForm formTopTen = new WWWForm();
-		formTopTen.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formTopTen.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formTopTen.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formTopTen.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formTopTen.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formTopTen.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formTopTen.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formTopTen.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formTopTen.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formTopTen.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingTopTen = new WWW("http://app.example/api/top10_int.php", formTopTen);
 		yield return sendingTopTen;
 		if (string.IsNullOrEmpty(sendingTopTen.error))
@@ -960,11 +960,11 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateHistory()
 	{
 		WWWForm form = new WWWForm();
-		form.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		form.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		form.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		form.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		form.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		form.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		form.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		form.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		form.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		form.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sending = new WWW("http://app.example/api/history_int.php", form);
 		yield return sending;
 		if (string.IsNullOrEmpty(sending.error))
@@ -1019,19 +1019,19 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateBrunnenInfo()
 	{
 		WWWForm form = new WWWForm();
-		form.AddField("language", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourLanguageKey")));
-		form.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
-		form.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
+		form.AddField("language", string.Empty + PlayerPrefs.GetString("YourLanguageKey"));
+		form.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
+		form.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
 		WWW sendingText = new WWW("http://app.example/api/localized_text.php", form);
 		yield return sendingText;
 		if (string.IsNullOrEmpty(sendingText.error))
 		{
-			print(RuntimeServices.op_Addition("MAIN: DER PHP LOKALISATION TEXT: ", sendingText.text));
+			print("MAIN: DER PHP LOKALISATION TEXT: " + sendingText.text);
 			string data = sendingText.text;
 			string[] dataarray = data.Split('#');
 			for (int i = 0; i < dataarray.Length; i++)
 			{
-				print(RuntimeServices.op_Addition("Foreach 1 ", i));
+				print("Foreach 1 " + i);
 				if (i < dataarray.Length - 1 && i != 0)
 				{
 					dataarray[i] = dataarray[i].Substring(0, dataarray[i].Length - 1);
@@ -1041,7 +1041,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			{
 				if (dataarray.Length > j + 1)
 				{
-					print(RuntimeServices.op_Addition("Foreach 2 ", j));
+					print("Foreach 2 " + j);
 					string key = dataarray[j];
 					if (key == "Coupon")
 					{
@@ -1085,7 +1085,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 					}
 					else
 					{
-						print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("PlayerPrefs.SetString(", dataarray[j]), ","), dataarray[j + 1]), ")"));
+						print("PlayerPrefs.SetString(" + dataarray[j] + "," + dataarray[j + 1] + ")");
 						PlayerPrefs.SetString(dataarray[j], dataarray[j + 1]);
 					}
 				}
@@ -1100,27 +1100,27 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator ReplaceSponsor(Texture2D replaceImage, string suffix)
 	{
 		string filepath = Application.dataPath.Replace("/wegdeswassers.app/Data", "/Documents");
-		filepath = RuntimeServices.op_Addition(filepath, suffix);
-		WWW wwwLocal = new WWW(RuntimeServices.op_Addition("file://", filepath));
+		filepath += suffix;
+		WWW wwwLocal = new WWW("file://" + filepath);
 		yield return wwwLocal;
 		if (!string.IsNullOrEmpty(wwwLocal.error))
 		{
-			print(RuntimeServices.op_Addition("wwwLocal.error ", replaceImage.name));
+			print("wwwLocal.error " + replaceImage.name);
 		}
 		else
 		{
-			print(RuntimeServices.op_Addition("wwwLocal.ok ", replaceImage.name));
+			print("wwwLocal.ok " + replaceImage.name);
 			loadedImage = wwwLocal.texture;
 		}
 	}
 	public virtual IEnumerator UpdateNickName()
 	{
 		WWWForm formNN = new WWWForm();
-		formNN.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formNN.AddField("nickname", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("PlayerName")));
-		formNN.AddField("email", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("eMail")));
+		formNN.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formNN.AddField("nickname", string.Empty + PlayerPrefs.GetString("PlayerName"));
+		formNN.AddField("email", string.Empty + PlayerPrefs.GetString("eMail"));
 		formNN.AddField("mode", "setNickname");
-		formNN.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formNN.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingNN = new WWW("http://app.example/api/hiscore_int.php", formNN);
 		yield return sendingNN;
 		StartCoroutine_Auto(UpdateTopTen());
