@@ -19,23 +19,23 @@ public class @Script_ScoreSender : MonoBehaviour {
 	public virtual IEnumerator SendData() {
 		print("ScoreSender -- SendData()");
 		var form = new UnityEngine.WWWForm();
-		form.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		form.AddField("score", RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetFloat("currentWater")));
+		form.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		form.AddField("score", string.Empty + PlayerPrefs.GetFloat("currentWater"));
 		form.AddField("mode", "setScore");
-		form.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		form.AddField("nickname", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("PlayerName")));
-		form.AddField("email", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("eMail")));
+		form.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		form.AddField("nickname", string.Empty + PlayerPrefs.GetString("PlayerName"));
+		form.AddField("email", string.Empty + PlayerPrefs.GetString("eMail"));
 		form.AddField("couponcode", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("CouponCode")));
-		form.AddField("levelpath", RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("levelPath")));
-		form.AddField("chara", RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("selectedChara")));
-		form.AddField("language", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourLanguageKey")));
-		form.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		form.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		form.AddField("systemName", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.systemName));
-		form.AddField("systemVersion", RuntimeServices.op_Addition(string.Empty, SystemInfo.operatingSystem));
+		form.AddField("levelpath", string.Empty + PlayerPrefs.GetInt("levelPath"));
+		form.AddField("chara", string.Empty + PlayerPrefs.GetInt("selectedChara"));
+		form.AddField("language", string.Empty + PlayerPrefs.GetString("YourLanguageKey"));
+		form.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		form.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		form.AddField("systemName", string.Empty + iPhoneSettings.systemName);
+		form.AddField("systemVersion", string.Empty + SystemInfo.operatingSystem);
 		UnityEngine.iPhoneGeneration generation = iPhoneSettings.generation;
-		form.AddField("generation", RuntimeServices.op_Addition(string.Empty, (object)generation));
-		form.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		form.AddField("generation", string.Empty + generation);
+		form.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		print("StoryTeller2 sending hiscore");
 		UnityEngine.WWW sending = new UnityEngine.WWW("https://scores.example/hiscore_int.php", form);
 		print("StoryTeller2 yield");
@@ -45,7 +45,7 @@ public class @Script_ScoreSender : MonoBehaviour {
 			print("StoryTeller2 no error");
 			if ((sending.isDone && sending.text != string.Empty)) {
 				string theData = sending.text;
-				print(RuntimeServices.op_Addition("sending.text", sending.text));
+				print("sending.text" + sending.text);
 				PlayerPrefs.SetFloat("WaterTotal", UnityBuiltins.@parseFloat(theData));
 			}
 		}
@@ -53,7 +53,7 @@ public class @Script_ScoreSender : MonoBehaviour {
 		if ((PlayerPrefs.GetFloat("WaterTotal") > CouponMaximum)) {
 			NativeBridge.GetCoupon();
 		}
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("StoryTeller2 ", (object)PlayerPrefs.GetFloat("currentWater")), " "), (object)PlayerPrefs.GetFloat("WaterTotal")));
+		print("StoryTeller2 " + PlayerPrefs.GetFloat("currentWater") + " " + PlayerPrefs.GetFloat("WaterTotal"));
 	}
 
 	public virtual void Main() {
