@@ -411,18 +411,15 @@ public class Script_Mainmenuscene : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool units = true;
-
 		if (ending)
 		{
 			endFade += Time.deltaTime;
 		}
-		int touchCount = 0;
-		touchCount = Input.touchCount;
+		int touchCount = Input.touchCount;
 		if (touchCount != 0)
 		{
 			Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
-			if (startingPosition == units)
+			if (startingPosition)
 			{
 				startingPosition = false;
 				startingAnimation = true;
@@ -434,15 +431,13 @@ public class Script_Mainmenuscene : MonoBehaviour
 				{
 					rotationSpeed = (0f - deltaPosition.x) / 4f;
 				}
-				int touchIndex = 0;
 				Touch[] touches = Input.touches;
 				for (int i = 0; i < touches.Length; i++)
 				{
-					if (touches[touchIndex].phase == TouchPhase.Began)
+					if (touches[i].phase == TouchPhase.Began)
 					{
-						DoARaycast("Touch", Camera.main.ScreenPointToRay(touches[touchIndex].position));
+						DoARaycast("Touch", Camera.main.ScreenPointToRay(touches[i].position));
 					}
-					touchIndex++;
 				}
 			}
 			if (displayGUISponsor || displayGUIWorld || displayGUIHelp || displayGUIWater || displayGUIWater2 || displayGUIFace || displayGUIHighscore || displayGUIAchievement || displayGUIBrunnen || displayGUIMyworld)
