@@ -314,7 +314,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 		print("MainMenuScene -- Start()");
 		BucketLevel = PlayerPrefs.GetInt("KesselLevel");
 		Persister = GameObject.Find("Persister");
-		if ((bool)Persister)
+		if (Persister)
 		{
 			SelectionObjectScript = (Script_PersistentFacts)Persister.GetComponent(typeof(Script_PersistentFacts));
 		}
@@ -442,7 +442,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			}
 			if (displayGUISponsor || displayGUIWorld || displayGUIHelp || displayGUIWater || displayGUIWater2 || displayGUIFace || displayGUIHighscore || displayGUIAchievement || displayGUIBrunnen || displayGUIMyworld)
 			{
-				if (Input.GetTouch(0).position.x > (float)(Screen.width - 420) * 0.5f && Input.GetTouch(0).position.x < (float)Screen.width - (float)(Screen.width - 420) * 0.5f)
+				if (Input.GetTouch(0).position.x > (Screen.width - 420) * 0.5f && Input.GetTouch(0).position.x < Screen.width - (Screen.width - 420) * 0.5f)
 				{
 					if (Input.GetTouch(0).phase != TouchPhase.Ended || deltaPosition.x != 0f)
 					{
@@ -519,16 +519,16 @@ public class Script_Mainmenuscene : MonoBehaviour
 		RaycastHit hitInfo = default(RaycastHit);
 		if (Physics.Raycast(ray, out hitInfo))
 		{
-			if (((Component)hitInfo.collider).gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement && !displayGUIBrunnen && !displayGUIMyworld)
+			if (hitInfo.collider.gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement && !displayGUIBrunnen && !displayGUIMyworld)
 			{
-				if (grownObject != null && grownObject.name != ((Component)hitInfo.collider).gameObject.name)
+				if (grownObject != null && grownObject.name != hitInfo.collider.gameObject.name)
 				{
 					StartCoroutine_Auto(ShrinkAnimation(grownObject, grownSize));
 					shrinking = true;
-					grownSize = ((Component)hitInfo.collider).gameObject.transform.localScale;
-					StartCoroutine_Auto(GrowAnimation(((Component)hitInfo.collider).gameObject));
+					grownSize = hitInfo.collider.gameObject.transform.localScale;
+					StartCoroutine_Auto(GrowAnimation(hitInfo.collider.gameObject));
 					growing = true;
-					string name = ((Component)hitInfo.collider).gameObject.name;
+					string name = hitInfo.collider.gameObject.name;
 					if (name == "IconSpiel")
 					{
 						StartCoroutine_Auto(DisplayFlag(1, 44f));
@@ -570,16 +570,16 @@ public class Script_Mainmenuscene : MonoBehaviour
 						StartCoroutine_Auto(DisplayFlag(10, 285));
 					}
 				}
-				if (grownObject != null && grownObject.name == ((Component)hitInfo.collider).gameObject.name)
+				if (grownObject != null && grownObject.name == hitInfo.collider.gameObject.name)
 				{
-					DisplaySubmenu(((Component)hitInfo.collider).gameObject.name + string.Empty);
+					DisplaySubmenu(hitInfo.collider.gameObject.name + string.Empty);
 				}
 				if (grownObject == null)
 				{
-					grownSize = ((Component)hitInfo.collider).gameObject.transform.localScale;
-					StartCoroutine_Auto(GrowAnimation(((Component)hitInfo.collider).gameObject));
+					grownSize = hitInfo.collider.gameObject.transform.localScale;
+					StartCoroutine_Auto(GrowAnimation(hitInfo.collider.gameObject));
 					growing = true;
-					string name2 = ((Component)hitInfo.collider).gameObject.name;
+					string name2 = hitInfo.collider.gameObject.name;
 					if (name2 == "IconSpiel")
 					{
 						StartCoroutine_Auto(DisplayFlag(1, 44f));
@@ -622,12 +622,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 					}
 				}
 			}
-			if (((Component)hitInfo.collider).gameObject.tag == "Label")
+			if (hitInfo.collider.gameObject.tag == "Label")
 			{
-				LabelScript labelScript = (LabelScript)((Component)hitInfo.collider).gameObject.GetComponent(typeof(LabelScript));
+				LabelScript labelScript = (LabelScript)hitInfo.collider.gameObject.GetComponent(typeof(LabelScript));
 				if (labelScript.isActive)
 				{
-					DisplaySubmenu(((Component)hitInfo.collider).gameObject.name + string.Empty);
+					DisplaySubmenu(hitInfo.collider.gameObject.name + string.Empty);
 				}
 			}
 		}
@@ -790,7 +790,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator DisplayFlag(int flagnumber, float globeRotation)
 	{
 		print("DisplayFlag" + flagnumber);
-		if ((bool)labelScript)
+		if (labelScript)
 		{
 			labelScript.StartCoroutine_Auto(labelScript.FadeOut());
 		}
