@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -515,9 +514,8 @@ public class Script_Mainmenuscene : MonoBehaviour
 	}
 	public virtual void DoARaycast(string whatType, Ray WhereToRay)
 	{
-		Ray ray = WhereToRay;
 		RaycastHit hitInfo = default(RaycastHit);
-		if (Physics.Raycast(ray, out hitInfo))
+		if (Physics.Raycast(WhereToRay, out hitInfo))
 		{
 			if (hitInfo.collider.gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement && !displayGUIBrunnen && !displayGUIMyworld)
 			{
