@@ -715,8 +715,7 @@ public class Script_Storyteller2 : MonoBehaviour {
 	public IEnumerator AddWater(){
 		float myWaterV=myWater;
 		while(myWaterV >= 0.1f){	
-			int waterTouchCount;
-			waterTouchCount = Input.touchCount;
+			int waterTouchCount = Input.touchCount;
 			myWater = myWaterV;
 			totalWaterFix+=0.1f;
 			UpdateWater();
