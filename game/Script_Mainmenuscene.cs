@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -314,14 +313,14 @@ public class Script_Mainmenuscene : MonoBehaviour
 		print("MainMenuScene -- Start()");
 		BucketLevel = PlayerPrefs.GetInt("KesselLevel");
 		Persister = GameObject.Find("Persister");
-		if ((bool)Persister)
+		if (Persister)
 		{
 			SelectionObjectScript = (Script_PersistentFacts)Persister.GetComponent(typeof(Script_PersistentFacts));
 		}
-		GameObject gameObject = GameObject.Find("Persistent_Ressource");
-		if (gameObject != null)
+		GameObject persistentResource = GameObject.Find("Persistent_Ressource");
+		if (persistentResource != null)
 		{
-			ScriptStream = (Script_Stream_Image)gameObject.GetComponent(typeof(Script_Stream_Image));
+			ScriptStream = (Script_Stream_Image)persistentResource.GetComponent(typeof(Script_Stream_Image));
 		}
 		SlotArray = new Vector2[300];
 		for (int i = 0; i < 300; i++)
@@ -411,18 +410,15 @@ public class Script_Mainmenuscene : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool units = true;
-
 		if (ending)
 		{
 			endFade += Time.deltaTime;
 		}
-		int touchCount = 0;
-		touchCount = Input.touchCount;
+		int touchCount = Input.touchCount;
 		if (touchCount != 0)
 		{
 			Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;
-			if (startingPosition == units)
+			if (startingPosition)
 			{
 				startingPosition = false;
 				startingAnimation = true;
@@ -434,20 +430,18 @@ public class Script_Mainmenuscene : MonoBehaviour
 				{
 					rotationSpeed = (0f - deltaPosition.x) / 4f;
 				}
-				int touchIndex = 0;
 				Touch[] touches = Input.touches;
 				for (int i = 0; i < touches.Length; i++)
 				{
-					if (touches[touchIndex].phase == TouchPhase.Began)
+					if (touches[i].phase == TouchPhase.Began)
 					{
-						DoARaycast("Touch", Camera.main.ScreenPointToRay(touches[touchIndex].position));
+						DoARaycast("Touch", Camera.main.ScreenPointToRay(touches[i].position));
 					}
-					touchIndex++;
 				}
 			}
 			if (displayGUISponsor || displayGUIWorld || displayGUIHelp || displayGUIWater || displayGUIWater2 || displayGUIFace || displayGUIHighscore || displayGUIAchievement || displayGUIBrunnen || displayGUIMyworld)
 			{
-				if (Input.GetTouch(0).position.x > (float)(Screen.width - 420) * 0.5f && Input.GetTouch(0).position.x < (float)Screen.width - (float)(Screen.width - 420) * 0.5f)
+				if (Input.GetTouch(0).position.x > (Screen.width - 420) * 0.5f && Input.GetTouch(0).position.x < Screen.width - (Screen.width - 420) * 0.5f)
 				{
 					if (Input.GetTouch(0).phase != TouchPhase.Ended || deltaPosition.x != 0f)
 					{
@@ -520,20 +514,19 @@ public class Script_Mainmenuscene : MonoBehaviour
 	}
 	public virtual void DoARaycast(string whatType, Ray WhereToRay)
 	{
-		Ray ray = WhereToRay;
 		RaycastHit hitInfo = default(RaycastHit);
-		if (Physics.Raycast(ray, out hitInfo))
+		if (Physics.Raycast(WhereToRay, out hitInfo))
 		{
-			if (((Component)hitInfo.collider).gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement && !displayGUIBrunnen && !displayGUIMyworld)
+			if (hitInfo.collider.gameObject.tag == "Icon" && !growing && !shrinking && !startingPosition && !displayGUISponsor && !displayGUIWorld && !displayGUIHelp && !displayGUIWater && !displayGUIWater2 && !displayGUIHighscore && !displayGUIFace && !displayGUIAchievement && !displayGUIBrunnen && !displayGUIMyworld)
 			{
-				if (grownObject != null && grownObject.name != ((Component)hitInfo.collider).gameObject.name)
+				if (grownObject != null && grownObject.name != hitInfo.collider.gameObject.name)
 				{
 					StartCoroutine_Auto(ShrinkAnimation(grownObject, grownSize));
 					shrinking = true;
-					grownSize = ((Component)hitInfo.collider).gameObject.transform.localScale;
-					StartCoroutine_Auto(GrowAnimation(((Component)hitInfo.collider).gameObject));
+					grownSize = hitInfo.collider.gameObject.transform.localScale;
+					StartCoroutine_Auto(GrowAnimation(hitInfo.collider.gameObject));
 					growing = true;
-					string name = ((Component)hitInfo.collider).gameObject.name;
+					string name = hitInfo.collider.gameObject.name;
 					if (name == "IconSpiel")
 					{
 						StartCoroutine_Auto(DisplayFlag(1, 44f));
@@ -575,16 +568,16 @@ public class Script_Mainmenuscene : MonoBehaviour
 						StartCoroutine_Auto(DisplayFlag(10, 285));
 					}
 				}
-				if (grownObject != null && grownObject.name == ((Component)hitInfo.collider).gameObject.name)
+				if (grownObject != null && grownObject.name == hitInfo.collider.gameObject.name)
 				{
-					DisplaySubmenu(RuntimeServices.op_Addition(((Component)hitInfo.collider).gameObject.name, string.Empty));
+					DisplaySubmenu(hitInfo.collider.gameObject.name + string.Empty);
 				}
 				if (grownObject == null)
 				{
-					grownSize = ((Component)hitInfo.collider).gameObject.transform.localScale;
-					StartCoroutine_Auto(GrowAnimation(((Component)hitInfo.collider).gameObject));
+					grownSize = hitInfo.collider.gameObject.transform.localScale;
+					StartCoroutine_Auto(GrowAnimation(hitInfo.collider.gameObject));
 					growing = true;
-					string name2 = ((Component)hitInfo.collider).gameObject.name;
+					string name2 = hitInfo.collider.gameObject.name;
 					if (name2 == "IconSpiel")
 					{
 						StartCoroutine_Auto(DisplayFlag(1, 44f));
@@ -627,20 +620,20 @@ public class Script_Mainmenuscene : MonoBehaviour
 					}
 				}
 			}
-			if (((Component)hitInfo.collider).gameObject.tag == "Label")
+			if (hitInfo.collider.gameObject.tag == "Label")
 			{
-				LabelScript labelScript = (LabelScript)((Component)hitInfo.collider).gameObject.GetComponent(typeof(LabelScript));
+				LabelScript labelScript = (LabelScript)hitInfo.collider.gameObject.GetComponent(typeof(LabelScript));
 				if (labelScript.isActive)
 				{
-					DisplaySubmenu(RuntimeServices.op_Addition(((Component)hitInfo.collider).gameObject.name, string.Empty));
+					DisplaySubmenu(hitInfo.collider.gameObject.name + string.Empty);
 				}
 			}
 		}
 	}
 	public virtual IEnumerator GrowAnimation(GameObject object2)
 	{
-		int flag = 0;
-		while (flag <= 10)
+		int growTimer = 0;
+		while (growTimer <= 10)
 		{
 			Vector3 localScale = object2.transform.localScale;
 			localScale.x = object2.transform.localScale.x * 1.03f;
@@ -652,7 +645,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			localScale3.z = object2.transform.localScale.z * 1.03f;
 			object2.transform.localScale = localScale3;
 			yield return new WaitForEndOfFrame();
-			flag++;
+			growTimer++;
 		}
 		int shrinkTimer = 0;
 		while (shrinkTimer <= 5)
@@ -794,8 +787,8 @@ public class Script_Mainmenuscene : MonoBehaviour
 	}
 	public virtual IEnumerator DisplayFlag(int flagnumber, float globeRotation)
 	{
-		print(RuntimeServices.op_Addition("DisplayFlag", flagnumber));
-		if ((bool)labelScript)
+		print("DisplayFlag" + flagnumber);
+		if (labelScript)
 		{
 			labelScript.StartCoroutine_Auto(labelScript.FadeOut());
 		}
@@ -852,12 +845,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 		{
 			destination = -(-360f - destination);
 		}
-		int flag = 0;
-		while (flag < 20)
+		int rotationStep = 0;
+		while (rotationStep < 20)
 		{
 			globus.transform.Rotate(0f, destination / 20f, 0f);
 			yield return new WaitForSeconds(0.02f);
-			flag++;
+			rotationStep++;
 		}
 		rotationLocked = false;
 	}
@@ -865,10 +858,10 @@ public class Script_Mainmenuscene : MonoBehaviour
 	{
 		WWWForm formPerc = new WWWForm();
 		formPerc.AddField("mode", "getPercentage");
-		formPerc.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formPerc.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formPerc.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formPerc.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formPerc.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formPerc.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formPerc.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formPerc.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingPerc = new WWW("http://app.example/api/hiscore_int.php", formPerc);
 		yield return sendingPerc;
 		if (string.IsNullOrEmpty(sendingPerc.error) && sendingPerc.isDone)
@@ -881,12 +874,12 @@ public class Script_Mainmenuscene : MonoBehaviour
 	{
 		WWWForm formMyWater = new WWWForm();
 		formMyWater.AddField("mode", "getScore");
-		formMyWater.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formMyWater.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formMyWater.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formMyWater.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formMyWater.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("get highscore: ", PlayerPrefs.GetString("SponsorName")), " "), PlayerPrefs.GetString("SponsorID")), " "), PlayerPrefs.GetString("VersionNummer")), " "), PlayerPrefs.GetString("YourCountry")));
+		formMyWater.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formMyWater.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formMyWater.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formMyWater.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formMyWater.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
+		print("get highscore: " + PlayerPrefs.GetString("SponsorName") + " " + PlayerPrefs.GetString("SponsorID") + " " + PlayerPrefs.GetString("VersionNummer") + " " + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingMyWater = new WWW("http://app.example/api/hiscore_int.php", formMyWater);
 		yield return sendingMyWater;
 		if (string.IsNullOrEmpty(sendingMyWater.error) && sendingMyWater.isDone && sendingMyWater.text != "\t" && sendingMyWater.text != string.Empty)
@@ -931,11 +924,11 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateTopTen()
 	{
 		WWWForm formTopTen = new WWWForm();
-		formTopTen.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formTopTen.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		formTopTen.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		formTopTen.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		formTopTen.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formTopTen.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formTopTen.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		formTopTen.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formTopTen.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		formTopTen.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingTopTen = new WWW("http://app.example/api/top10_int.php", formTopTen);
 		yield return sendingTopTen;
 		if (string.IsNullOrEmpty(sendingTopTen.error))
@@ -960,11 +953,11 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateHistory()
 	{
 		WWWForm form = new WWWForm();
-		form.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		form.AddField("sponsor", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorName")));
-		form.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
-		form.AddField("version", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("VersionNummer")));
-		form.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		form.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		form.AddField("sponsor", string.Empty + PlayerPrefs.GetString("SponsorName"));
+		form.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		form.AddField("version", string.Empty + PlayerPrefs.GetString("VersionNummer"));
+		form.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sending = new WWW("http://app.example/api/history_int.php", form);
 		yield return sending;
 		if (string.IsNullOrEmpty(sending.error))
@@ -1019,19 +1012,19 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator UpdateBrunnenInfo()
 	{
 		WWWForm form = new WWWForm();
-		form.AddField("language", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourLanguageKey")));
-		form.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
-		form.AddField("sponsorID", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("SponsorID")));
+		form.AddField("language", string.Empty + PlayerPrefs.GetString("YourLanguageKey"));
+		form.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
+		form.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
 		WWW sendingText = new WWW("http://app.example/api/localized_text.php", form);
 		yield return sendingText;
 		if (string.IsNullOrEmpty(sendingText.error))
 		{
-			print(RuntimeServices.op_Addition("MAIN: DER PHP LOKALISATION TEXT: ", sendingText.text));
+			print("MAIN: DER PHP LOKALISATION TEXT: " + sendingText.text);
 			string data = sendingText.text;
 			string[] dataarray = data.Split('#');
 			for (int i = 0; i < dataarray.Length; i++)
 			{
-				print(RuntimeServices.op_Addition("Foreach 1 ", i));
+				print("Foreach 1 " + i);
 				if (i < dataarray.Length - 1 && i != 0)
 				{
 					dataarray[i] = dataarray[i].Substring(0, dataarray[i].Length - 1);
@@ -1041,7 +1034,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 			{
 				if (dataarray.Length > j + 1)
 				{
-					print(RuntimeServices.op_Addition("Foreach 2 ", j));
+					print("Foreach 2 " + j);
 					string key = dataarray[j];
 					if (key == "Coupon")
 					{
@@ -1085,7 +1078,7 @@ public class Script_Mainmenuscene : MonoBehaviour
 					}
 					else
 					{
-						print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("PlayerPrefs.SetString(", dataarray[j]), ","), dataarray[j + 1]), ")"));
+						print("PlayerPrefs.SetString(" + dataarray[j] + "," + dataarray[j + 1] + ")");
 						PlayerPrefs.SetString(dataarray[j], dataarray[j + 1]);
 					}
 				}
@@ -1100,27 +1093,27 @@ public class Script_Mainmenuscene : MonoBehaviour
 	public virtual IEnumerator ReplaceSponsor(Texture2D replaceImage, string suffix)
 	{
 		string filepath = Application.dataPath.Replace("/wegdeswassers.app/Data", "/Documents");
-		filepath = RuntimeServices.op_Addition(filepath, suffix);
-		WWW wwwLocal = new WWW(RuntimeServices.op_Addition("file://", filepath));
+		filepath += suffix;
+		WWW wwwLocal = new WWW("file://" + filepath);
 		yield return wwwLocal;
 		if (!string.IsNullOrEmpty(wwwLocal.error))
 		{
-			print(RuntimeServices.op_Addition("wwwLocal.error ", replaceImage.name));
+			print("wwwLocal.error " + replaceImage.name);
 		}
 		else
 		{
-			print(RuntimeServices.op_Addition("wwwLocal.ok ", replaceImage.name));
+			print("wwwLocal.ok " + replaceImage.name);
 			loadedImage = wwwLocal.texture;
 		}
 	}
 	public virtual IEnumerator UpdateNickName()
 	{
 		WWWForm formNN = new WWWForm();
-		formNN.AddField("UDID", RuntimeServices.op_Addition(string.Empty, iPhoneSettings.uniqueIdentifier));
-		formNN.AddField("nickname", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("PlayerName")));
-		formNN.AddField("email", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("eMail")));
+		formNN.AddField("UDID", string.Empty + iPhoneSettings.uniqueIdentifier);
+		formNN.AddField("nickname", string.Empty + PlayerPrefs.GetString("PlayerName"));
+		formNN.AddField("email", string.Empty + PlayerPrefs.GetString("eMail"));
 		formNN.AddField("mode", "setNickname");
-		formNN.AddField("country", RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetString("YourCountry")));
+		formNN.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
 		WWW sendingNN = new WWW("http://app.example/api/hiscore_int.php", formNN);
 		yield return sendingNN;
 		StartCoroutine_Auto(UpdateTopTen());
