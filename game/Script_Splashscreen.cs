@@ -171,8 +171,8 @@ public class Script_Splashscreen : MonoBehaviour
 				this.startTime = 0f;
 			}
 		}
-		int x = Input.touchCount;
-		if (x > this.oldTouchCount && this.skippable)
+		int touchCount = Input.touchCount;
+		if (touchCount > this.oldTouchCount && this.skippable)
 		{
 			if (this.currentScreen == 2)
 			{
@@ -185,7 +185,7 @@ public class Script_Splashscreen : MonoBehaviour
 				this.startTime = 0f;
 			}
 		}
-		this.oldTouchCount = x;
+		this.oldTouchCount = touchCount;
 		if (this.doingNameRequest)
 		{
 			this.doingNameRequestTime += 1 * Time.deltaTime;
@@ -456,12 +456,12 @@ public class Script_Splashscreen : MonoBehaviour
 					}
 					doingTexts = true;
 					print("JETZT KOMMEN DIE TEXTE!");
-					WWW IT1 = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Beschreibung1_" + sprache + ".txt");
-					yield return IT1;
-					print("PreisText: " + "get: " + IT1.text + " have: " + PlayerPrefs.GetString("SponsorText1"));
-					if (IT1.error == null)
+					WWW dynamicDescription = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Beschreibung1_" + sprache + ".txt");
+					yield return dynamicDescription;
+					print("PreisText: " + "get: " + dynamicDescription.text + " have: " + PlayerPrefs.GetString("SponsorText1"));
+					if (dynamicDescription.error == null)
 					{
-						PlayerPrefs.SetString("SponsorText1", IT1.text);
+						PlayerPrefs.SetString("SponsorText1", dynamicDescription.text);
 					}
 					WWW dynamicWin = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Preis_" + sprache + ".txt");
 					yield return dynamicWin;
@@ -534,8 +534,8 @@ public class Script_Splashscreen : MonoBehaviour
 		if (string.IsNullOrEmpty(fullLocalisationRequest.error))
 		{
 			string fullLocalisationString = fullLocalisationRequest.text;
-			string reg2 = fullLocalisationString.Replace("\n", string.Empty);
-			print("SPLASH DER PHP LOKALISATION TEXT: " + reg2);
+			string oneLineText = fullLocalisationString.Replace("\n", string.Empty);
+			print("SPLASH DER PHP LOKALISATION TEXT: " + oneLineText);
 			string[] array = fullLocalisationString.Split(char.Parse("#"));
 			int i = 0;
 			while (i < array.Length)
@@ -546,55 +546,55 @@ public class Script_Splashscreen : MonoBehaviour
 				}
 				i++;
 			}
-			int i2 = 1;
-			while (i2 < array.Length)
+			int keyIndex = 1;
+			while (keyIndex < array.Length)
 			{
-				string text = array[i2];
+				string text = array[keyIndex];
 				if (text == "Coupon")
 				{
-					PlayerPrefs.SetString("CoupText", array[i2 + 1]);
+					PlayerPrefs.SetString("CoupText", array[keyIndex + 1]);
 				}
 				else if (text == "Highscores")
 				{
-					PlayerPrefs.SetString("GewinnText", array[i2 + 1]);
+					PlayerPrefs.SetString("GewinnText", array[keyIndex + 1]);
 				}
 				else if (text == "IntroSponsor")
 				{
-					PlayerPrefs.SetString("IntroTextSponsor", array[i2 + 1]);
+					PlayerPrefs.SetString("IntroTextSponsor", array[keyIndex + 1]);
 				}
 				else if (text == "IntroWV")
 				{
-					PlayerPrefs.SetString("IntroTextWV", array[i2 + 1]);
+					PlayerPrefs.SetString("IntroTextWV", array[keyIndex + 1]);
 				}
 				else if (text == "Sponsoring")
 				{
-					PlayerPrefs.SetString("SponsorText1", array[i2 + 1]);
+					PlayerPrefs.SetString("SponsorText1", array[keyIndex + 1]);
 				}
 				else if (text == "Wells")
 				{
-					PlayerPrefs.SetString("BrunnenNews", array[i2 + 1]);
+					PlayerPrefs.SetString("BrunnenNews", array[keyIndex + 1]);
 				}
 				else if (text == "Melrabex")
 				{
-					PlayerPrefs.SetString("MelraBexDescription", array[i2 + 1]);
+					PlayerPrefs.SetString("MelraBexDescription", array[keyIndex + 1]);
 				}
 				else if (text == "MelrabexLink")
 				{
-					PlayerPrefs.SetString("MelraBexLink", array[i2 + 1]);
+					PlayerPrefs.SetString("MelraBexLink", array[keyIndex + 1]);
 				}
 				else if (text == "Youtube")
 				{
-					PlayerPrefs.SetString("YTLINK", array[i2 + 1]);
+					PlayerPrefs.SetString("YTLINK", array[keyIndex + 1]);
 				}
 				else if (text == "MyWorldText")
 				{
-					PlayerPrefs.SetString("MyWorldText", array[i2 + 1]);
+					PlayerPrefs.SetString("MyWorldText", array[keyIndex + 1]);
 				}
-				else if (array.Length > i2 + 1)
+				else if (array.Length > keyIndex + 1)
 				{
-					PlayerPrefs.SetString(array[i2], array[i2 + 1]);
+					PlayerPrefs.SetString(array[keyIndex], array[keyIndex + 1]);
 				}
-				i2 += 2;
+				keyIndex += 2;
 			}
 			PlayerPrefs.SetString("fullLocalisation", fullLocalisationRequest.text);
 			this.LanguageFile.updateRemoteText();
