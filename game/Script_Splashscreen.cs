@@ -274,15 +274,13 @@ public class Script_Splashscreen : MonoBehaviour
 			}
 			else
 			{
-				float color = fadeIn;
 				var color22 = GUI.color;
-				color22.a = color;
+				color22.a = fadeIn;
 				GUI.color = color22;
 			}
 			
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 70, Screen.height / 2f + 50, 140, 30), this.blacklay);
-			float alpha = 0;
-			alpha = Mathf.Sin(Time.time + 0.4f);
+			float alpha = Mathf.Sin(Time.time + 0.4f);
 			{
 				var color22 = GUI.color;
 				color22.a = alpha;
