@@ -274,128 +274,128 @@ public class Script_Splashscreen : MonoBehaviour
 			}
 			else
 			{
-				var color22 = GUI.color;
-				color22.a = fadeIn;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = fadeIn;
+				GUI.color = color;
 			}
 			
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 70, Screen.height / 2f + 50, 140, 30), this.blacklay);
 			float alpha = Mathf.Sin(Time.time + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 65, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.3f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 50, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.6f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 35, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.9f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 20, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.2f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 5, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.5f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 10, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.8f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 25, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 2.1f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 40, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 2.4f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 55, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 		}
 		
