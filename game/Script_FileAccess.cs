@@ -132,8 +132,8 @@ public class Script_FileAccess : MonoBehaviour
 	{
 		if (PlayerPrefs.HasKey("WaterHighscore"))
 		{
-			float num = PlayerPrefs.GetFloat("WaterHighscore");
-			if (!(thisWater <= num))
+			float oldHighscore = PlayerPrefs.GetFloat("WaterHighscore");
+			if (!(thisWater <= oldHighscore))
 			{
 				PlayerPrefs.SetFloat("WaterHighscore", thisWater);
 			}
