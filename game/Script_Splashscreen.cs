@@ -521,9 +521,9 @@ public class Script_Splashscreen : MonoBehaviour
 	{
 		print("fullLocalisation");
 		WWWForm formMyIdentity = new WWWForm();
-		formMyIdentity.AddField("language", string.Empty + PlayerPrefs.GetString("YourLanguageKey"));
-		formMyIdentity.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
-		formMyIdentity.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formMyIdentity.AddField("language", PlayerPrefs.GetString("YourLanguageKey"));
+		formMyIdentity.AddField("country", PlayerPrefs.GetString("YourCountry"));
+		formMyIdentity.AddField("sponsorID", PlayerPrefs.GetString("SponsorID"));
 		print("Splash: YourLanguageKey: "+ PlayerPrefs.GetString("YourLanguageKey"));
 		print("Splash: YourCountry: " + PlayerPrefs.GetString("YourCountry"));
 		print("Splash: SponsorID: " + PlayerPrefs.GetString("SponsorID"));
