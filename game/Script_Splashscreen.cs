@@ -171,8 +171,8 @@ public class Script_Splashscreen : MonoBehaviour
 				this.startTime = 0f;
 			}
 		}
-		int x = Input.touchCount;
-		if (x > this.oldTouchCount && this.skippable)
+		int touchCount = Input.touchCount;
+		if (touchCount > this.oldTouchCount && this.skippable)
 		{
 			if (this.currentScreen == 2)
 			{
@@ -185,7 +185,7 @@ public class Script_Splashscreen : MonoBehaviour
 				this.startTime = 0f;
 			}
 		}
-		this.oldTouchCount = x;
+		this.oldTouchCount = touchCount;
 		if (this.doingNameRequest)
 		{
 			this.doingNameRequestTime += 1 * Time.deltaTime;
@@ -274,130 +274,128 @@ public class Script_Splashscreen : MonoBehaviour
 			}
 			else
 			{
-				float color = fadeIn;
-				var color22 = GUI.color;
-				color22.a = color;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = fadeIn;
+				GUI.color = color;
 			}
 			
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 70, Screen.height / 2f + 50, 140, 30), this.blacklay);
-			float alpha = 0;
-			alpha = Mathf.Sin(Time.time + 0.4f);
+			float alpha = Mathf.Sin(Time.time + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 65, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.3f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 50, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.6f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 35, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 0.9f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 20, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.2f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f - 5, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.5f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 10, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 1.8f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 25, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 2.1f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 40, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			alpha = Mathf.Sin(Time.time - 2.4f + 0.4f);
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 			GUI.DrawTexture(new Rect(Screen.width / 2f + 55, Screen.height / 2f + 55, 10, 20), this.whitelay);
 			alpha = 1;
 			{
-				var color22 = GUI.color;
-				color22.a = alpha;
-				GUI.color = color22;
+				var color = GUI.color;
+				color.a = alpha;
+				GUI.color = color;
 			}
 		}
 		
@@ -456,12 +454,12 @@ public class Script_Splashscreen : MonoBehaviour
 					}
 					doingTexts = true;
 					print("JETZT KOMMEN DIE TEXTE!");
-					WWW IT1 = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Beschreibung1_" + sprache + ".txt");
-					yield return IT1;
-					print("PreisText: " + "get: " + IT1.text + " have: " + PlayerPrefs.GetString("SponsorText1"));
-					if (IT1.error == null)
+					WWW dynamicDescription = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Beschreibung1_" + sprache + ".txt");
+					yield return dynamicDescription;
+					print("PreisText: " + "get: " + dynamicDescription.text + " have: " + PlayerPrefs.GetString("SponsorText1"));
+					if (dynamicDescription.error == null)
 					{
-						PlayerPrefs.SetString("SponsorText1", IT1.text);
+						PlayerPrefs.SetString("SponsorText1", dynamicDescription.text);
 					}
 					WWW dynamicWin = new WWW("http://www.charity-portal.example/fileadmin/myworld/amanzivision/" + ordnerName + "/Preis_" + sprache + ".txt");
 					yield return dynamicWin;
@@ -523,9 +521,9 @@ public class Script_Splashscreen : MonoBehaviour
 	{
 		print("fullLocalisation");
 		WWWForm formMyIdentity = new WWWForm();
-		formMyIdentity.AddField("language", string.Empty + PlayerPrefs.GetString("YourLanguageKey"));
-		formMyIdentity.AddField("country", string.Empty + PlayerPrefs.GetString("YourCountry"));
-		formMyIdentity.AddField("sponsorID", string.Empty + PlayerPrefs.GetString("SponsorID"));
+		formMyIdentity.AddField("language", PlayerPrefs.GetString("YourLanguageKey"));
+		formMyIdentity.AddField("country", PlayerPrefs.GetString("YourCountry"));
+		formMyIdentity.AddField("sponsorID", PlayerPrefs.GetString("SponsorID"));
 		print("Splash: YourLanguageKey: "+ PlayerPrefs.GetString("YourLanguageKey"));
 		print("Splash: YourCountry: " + PlayerPrefs.GetString("YourCountry"));
 		print("Splash: SponsorID: " + PlayerPrefs.GetString("SponsorID"));
@@ -534,8 +532,8 @@ public class Script_Splashscreen : MonoBehaviour
 		if (string.IsNullOrEmpty(fullLocalisationRequest.error))
 		{
 			string fullLocalisationString = fullLocalisationRequest.text;
-			string reg2 = fullLocalisationString.Replace("\n", string.Empty);
-			print("SPLASH DER PHP LOKALISATION TEXT: " + reg2);
+			string oneLineText = fullLocalisationString.Replace("\n", string.Empty);
+			print("SPLASH DER PHP LOKALISATION TEXT: " + oneLineText);
 			string[] array = fullLocalisationString.Split(char.Parse("#"));
 			int i = 0;
 			while (i < array.Length)
@@ -546,55 +544,55 @@ public class Script_Splashscreen : MonoBehaviour
 				}
 				i++;
 			}
-			int i2 = 1;
-			while (i2 < array.Length)
+			int keyIndex = 1;
+			while (keyIndex < array.Length)
 			{
-				string text = array[i2];
+				string text = array[keyIndex];
 				if (text == "Coupon")
 				{
-					PlayerPrefs.SetString("CoupText", array[i2 + 1]);
+					PlayerPrefs.SetString("CoupText", array[keyIndex + 1]);
 				}
 				else if (text == "Highscores")
 				{
-					PlayerPrefs.SetString("GewinnText", array[i2 + 1]);
+					PlayerPrefs.SetString("GewinnText", array[keyIndex + 1]);
 				}
 				else if (text == "IntroSponsor")
 				{
-					PlayerPrefs.SetString("IntroTextSponsor", array[i2 + 1]);
+					PlayerPrefs.SetString("IntroTextSponsor", array[keyIndex + 1]);
 				}
 				else if (text == "IntroWV")
 				{
-					PlayerPrefs.SetString("IntroTextWV", array[i2 + 1]);
+					PlayerPrefs.SetString("IntroTextWV", array[keyIndex + 1]);
 				}
 				else if (text == "Sponsoring")
 				{
-					PlayerPrefs.SetString("SponsorText1", array[i2 + 1]);
+					PlayerPrefs.SetString("SponsorText1", array[keyIndex + 1]);
 				}
 				else if (text == "Wells")
 				{
-					PlayerPrefs.SetString("BrunnenNews", array[i2 + 1]);
+					PlayerPrefs.SetString("BrunnenNews", array[keyIndex + 1]);
 				}
 				else if (text == "Melrabex")
 				{
-					PlayerPrefs.SetString("MelraBexDescription", array[i2 + 1]);
+					PlayerPrefs.SetString("MelraBexDescription", array[keyIndex + 1]);
 				}
 				else if (text == "MelrabexLink")
 				{
-					PlayerPrefs.SetString("MelraBexLink", array[i2 + 1]);
+					PlayerPrefs.SetString("MelraBexLink", array[keyIndex + 1]);
 				}
 				else if (text == "Youtube")
 				{
-					PlayerPrefs.SetString("YTLINK", array[i2 + 1]);
+					PlayerPrefs.SetString("YTLINK", array[keyIndex + 1]);
 				}
 				else if (text == "MyWorldText")
 				{
-					PlayerPrefs.SetString("MyWorldText", array[i2 + 1]);
+					PlayerPrefs.SetString("MyWorldText", array[keyIndex + 1]);
 				}
-				else if (array.Length > i2 + 1)
+				else if (array.Length > keyIndex + 1)
 				{
-					PlayerPrefs.SetString(array[i2], array[i2 + 1]);
+					PlayerPrefs.SetString(array[keyIndex], array[keyIndex + 1]);
 				}
-				i2 += 2;
+				keyIndex += 2;
 			}
 			PlayerPrefs.SetString("fullLocalisation", fullLocalisationRequest.text);
 			this.LanguageFile.updateRemoteText();
