@@ -249,37 +249,37 @@ public class Script_Water : MonoBehaviour
 		
 		//water overflow
 		
-		 float wO1;
-		wO1 = 0;
+		 float spillLeft;
+		spillLeft = 0;
 		
-		 float wO2;
-		 wO2 = 0;
+		 float spillRight;
+		 spillRight = 0;
 		
-		 Vector2 s;
+		 Vector2 rimHit;
 		
 		if(mostLeft == bucketVertices.Length-1) {
 			
-			s = intersect(
+			rimHit = intersect(
 				new Vector2(bucketVertices[0].x,bucketVertices[0].y),
 				waterDelta,
 				new Vector2(0,0),
 				new Vector2(0,1)
 				);
 				
-			wO1 = waterAmount - Mathf.Min(s.y, waterAmount);
-			waterAmount = Mathf.Min(s.y, waterAmount);
+			spillLeft = waterAmount - Mathf.Min(rimHit.y, waterAmount);
+			waterAmount = Mathf.Min(rimHit.y, waterAmount);
 			
 		} else if(mostRight == bucketVertices.Length-1) {
 			
-			s = intersect(
+			rimHit = intersect(
 				new Vector2(bucketVertices[3].x,bucketVertices[3].y),
 				waterDelta,
 				new Vector2(0,0),
 				new Vector2(0,1)
 				);
 				
-			wO2 = waterAmount - Mathf.Min(s.y, waterAmount);
-			waterAmount = Mathf.Min(s.y, waterAmount);
+			spillRight = waterAmount - Mathf.Min(rimHit.y, waterAmount);
+			waterAmount = Mathf.Min(rimHit.y, waterAmount);
 			
 		}		
 		
@@ -302,15 +302,15 @@ public class Script_Water : MonoBehaviour
 				);
 				
 				
-		var bla = intersect( 
+		var bottomX = intersect( 
 				waterCenter,
 				waterDelta,
 				new Vector2(bucketVertices[1].x,bucketVertices[1].y),
 				bucketDeltaNextVertex[1]
 				).x;
 				
-		if(!(bla >= 0)) interVertex[0].x = Mathf.Max(interVertex[0].x,bla);
-		if(!(bla <= 0)) interVertex[2].x = Mathf.Min(interVertex[2].x,bla);
+		if(!(bottomX >= 0)) interVertex[0].x = Mathf.Max(interVertex[0].x,bottomX);
+		if(!(bottomX <= 0)) interVertex[2].x = Mathf.Min(interVertex[2].x,bottomX);
 		
 		wVertices[0] = waterCenter + waterDelta * interVertex[0].x;
 		wVertices[3] = waterCenter + waterDelta * interVertex[2].x;
@@ -319,20 +319,20 @@ public class Script_Water : MonoBehaviour
 		
 		//particles
 		
-		Vector3 wP0 = transform.TransformPoint(wVertices[0]);
-		Vector3 wP2 = transform.TransformPoint(wVertices[3]);
+		Vector3 worldLeft = transform.TransformPoint(wVertices[0]);
+		Vector3 worldRight = transform.TransformPoint(wVertices[3]);
 		
 		if(Time.deltaTime > 0) {
-			emitterLeft.worldVelocity = (wP0 - oPosLeft) * (1/Time.deltaTime);
-			emitterRight.worldVelocity = (wP2 - oPosRight) * (1/Time.deltaTime);
+			emitterLeft.worldVelocity = (worldLeft - oPosLeft) * (1/Time.deltaTime);
+			emitterRight.worldVelocity = (worldRight - oPosRight) * (1/Time.deltaTime);
 			
-			if(wO1 > 0) emitterLeft.Emit((int)(wO1 * 10 + 1));
-			if(wO2 > 0) emitterRight.Emit((int)(wO2 * 10 + 1));
+			if(spillLeft > 0) emitterLeft.Emit((int)(spillLeft * 10 + 1));
+			if(spillRight > 0) emitterRight.Emit((int)(spillRight * 10 + 1));
 		}
 		
 
-		oPosLeft = wP0;
-		oPosRight = wP2;
+		oPosLeft = worldLeft;
+		oPosRight = worldRight;
 		
 		
 		
