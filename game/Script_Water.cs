@@ -81,10 +81,10 @@ public class Script_Water : MonoBehaviour
 		break;
 		}
 		
-		playerScript = ((Script_Mainchar)playerTransform.GetComponent(typeof(Script_Mainchar))) as Script_Mainchar;
-		emitterLeft = ((ParticleEmitter)waterEmitterLeft.GetComponent(typeof(ParticleEmitter))) as ParticleEmitter;
-		emitterRight = ((ParticleEmitter)waterEmitterRight.GetComponent(typeof(ParticleEmitter))) as ParticleEmitter;
-		emitterCenter = ((ParticleEmitter)waterEmitterCenter.GetComponent(typeof(ParticleEmitter))) as ParticleEmitter;
+		playerScript = (Script_Mainchar)playerTransform.GetComponent(typeof(Script_Mainchar));
+		emitterLeft = (ParticleEmitter)waterEmitterLeft.GetComponent(typeof(ParticleEmitter));
+		emitterRight = (ParticleEmitter)waterEmitterRight.GetComponent(typeof(ParticleEmitter));
+		emitterCenter = (ParticleEmitter)waterEmitterCenter.GetComponent(typeof(ParticleEmitter));
 		
 		bucketVertices = new Vector3[4];
 		bucketVertices[0] = new Vector3(-0.4f,1,0);
