@@ -72,25 +72,25 @@ public class Script_Enemy_Entgegenkommend : MonoBehaviour {
 	public virtual void  launch (){
 		if (!launched && figur != null){
 			launched = true;
-			GameObject temp = GameObject.Find("Pathstuff");
-			transform.parent = temp.transform;
+			GameObject pathstuff = GameObject.Find("Pathstuff");
+			transform.parent = pathstuff.transform;
 			GetComponent<Animation>().Play(path);
 			
 			GetComponent<Animation>()[path].normalizedTime = pathtime + spawnDistance;
 			GetComponent<Animation>()[path].speed = -pathspeed*relativeSpeed;
 			
-			Vector3 temp2 = figur.localPosition;
-			temp2.x = deltax;
-			figur.localPosition = temp2;
+			Vector3 figurPosition = figur.localPosition;
+			figurPosition.x = deltax;
+			figur.localPosition = figurPosition;
             
             figurMeshRenderer.enabled = true;
-            BoxCollider BC;
-            BC = (BoxCollider)transform.GetComponent(typeof(BoxCollider));
-            Destroy(BC);
+            BoxCollider boxCollider;
+            boxCollider = (BoxCollider)transform.GetComponent(typeof(BoxCollider));
+            Destroy(boxCollider);
 
-            Script_Spawn_Despawn SSD;
-            SSD = (Script_Spawn_Despawn)transform.GetComponent(typeof(Script_Spawn_Despawn));
-            SSD.reset();
+            Script_Spawn_Despawn spawnDespawn;
+            spawnDespawn = (Script_Spawn_Despawn)transform.GetComponent(typeof(Script_Spawn_Despawn));
+            spawnDespawn.reset();
 		}
 	}
 	
