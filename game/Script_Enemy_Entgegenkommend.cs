@@ -100,7 +100,6 @@ public class Script_Enemy_Entgegenkommend : MonoBehaviour {
 		}
 	
 	public virtual void  Animating (){
-		bool backtonormal = true;
 		animationTime += Time.deltaTime;
 		if (figur && spriteHandler){
 			int currentFrame = (int)(Mathf.Floor(animationTime*animationSpeed) %spriteHandler.animationFrames) ;
@@ -112,9 +111,9 @@ public class Script_Enemy_Entgegenkommend : MonoBehaviour {
 					repeating = true;
 				}
 			}
-			if (repeating == backtonormal){
+			if (repeating){
 				if (lastframe <= currentFrame ){
-					spriteHandler.setFrame((int)(4 -currentFrame));
+					spriteHandler.setFrame(4 -currentFrame);
 				}else{
 					lastframe = currentFrame;
 					repeating = false;
