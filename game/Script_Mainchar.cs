@@ -149,15 +149,15 @@ public class Script_Mainchar : MonoBehaviour
 		if(other.gameObject.tag == "Enemy"){
 			if(hurttime <= 0){
 				if(other.gameObject.name == "Entgegenkommend_Figur"){
-					Script_Enemy_Entgegenkommend_Figur hardwareScriptLocal;
-					hardwareScriptLocal = (Script_Enemy_Entgegenkommend_Figur) other.gameObject.GetComponent("Script_Enemy_Entgegenkommend_Figur");
+					Script_Enemy_Entgegenkommend_Figur figurScript;
+					figurScript = (Script_Enemy_Entgegenkommend_Figur) other.gameObject.GetComponent("Script_Enemy_Entgegenkommend_Figur");
 					Vector3 relativePoint = transform.InverseTransformPoint(other.gameObject.transform.position);
 					if (relativePoint.x >= 0){
-						hardwareScriptLocal.sideStep = -0.02f;
+						figurScript.sideStep = -0.02f;
 						SlidingInput -= 0.08f;
 					}
 					if (relativePoint.x < 0) {
-						hardwareScriptLocal.sideStep = 0.02f;
+						figurScript.sideStep = 0.02f;
 						SlidingInput += 0.08f;
 					}
 				}
