@@ -77,18 +77,18 @@ public class Script_GameLogic_old : MonoBehaviour
             enemyListAnimationTime[i] = (i + 0.0f) / (enemyListSegments + 0.0f) - 0.2f;
         }
                 
-        int animo = -423423;
+        int lastSegment = -423423;
         int entryCount = 0;
         for (var i = 0; i < rowCount; i++){
-    		var row_1_5_uid = (int) Mathf.Floor(0 * UnityEngine.Random.value * 2.999999f);
+    		var patternIndex = (int) Mathf.Floor(0 * UnityEngine.Random.value * 2.999999f);
         
             for (var j = 0; j < 8; j++){
 		     	var dt = (i*8+j) / (rowCount*8f) * (normalizedEnd-normalizedStart) + normalizedStart;
                          
-            	var seg_5 = (string) (levelCode[(i*8+j)*3+row_1_5_uid]);
+            	var row = (string) (levelCode[(i*8+j)*3+patternIndex]);
             
                 var off = (int) Mathf.Floor(dt * (enemyListSegments-0.001f));
-                if(off != animo) { animo = off; entryCount = 0; }
+                if(off != lastSegment) { lastSegment = off; entryCount = 0; }
             
             
             	pathDummyScript.setFrame(dt,levelPath);  
@@ -97,17 +97,17 @@ public class Script_GameLogic_old : MonoBehaviour
             	pathDummyScript.lookAt();
                           
             	for (var k = 0; k < 5; k++){
-                 	var v = levelCode0.IndexOf(seg_5[k],0);
+                 	var enemyCode = levelCode0.IndexOf(row[k],0);
                     
-                    if (v >= 0){
+                    if (enemyCode >= 0){
              			var clonepos = 1.1f * pathDummy.right * (k-2.0f);   
                      	clonepos = pathDummy.position + clonepos;
                         
                         clonepos.y = -1.0f;
                         
-             			Transform removeLater = (Transform) Instantiate(enemies[v/2],clonepos,pathDummy.rotation);
+             			Transform removeLater = (Transform) Instantiate(enemies[enemyCode/2],clonepos,pathDummy.rotation);
                         var scale = removeLater.transform.localScale;
-                        scale.x = scale.x*(v%2*2-1);
+                        scale.x = scale.x*(enemyCode%2*2-1);
                         removeLater.transform.localScale = scale;
             
                         removeLater.gameObject.AddComponent(typeof(Script_Spawn_Despawn));
