@@ -22,8 +22,8 @@ public class Script_Animation_Feet : MonoBehaviour
 	public void Update()
 	{
 		animationTime += Time.deltaTime;
-		int num = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
-		spriteHandler.setFrame(1 + num);
+		int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+		spriteHandler.setFrame(1 + currentFrame);
 	}
 
 	public void Change_Animation_Speed(int mySpeed)

@@ -43,12 +43,12 @@ public class Script_Enemy_Snake : MonoBehaviour
 		{
 			launched = true;
 			pos = ((Component)this).transform.parent.position;
-			int num = (int)(Mathf.Floor(UnityEngine.Random.value * 1.999999f) * 2f - 1f);
-			int x = 0 - num;
+			int direction = (int)(Mathf.Floor(UnityEngine.Random.value * 1.999999f) * 2f - 1f);
+			int x = 0 - direction;
 			Vector3 localScale = ((Component)this).transform.parent.localScale;
 			float x2 = (localScale.x = x);
 			((Component)this).transform.parent.localScale = localScale;
-			dpos = ((Component)this).transform.right * 1.1f * (float)num;
+			dpos = ((Component)this).transform.right * 1.1f * (float)direction;
 			dt = 0f;
 			maxdt = 1f;
 		}
@@ -67,8 +67,8 @@ public class Script_Enemy_Snake : MonoBehaviour
 		if (!(dt >= maxdt))
 		{
 			animationTime += Time.deltaTime;
-			int num = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
-			spriteHandler.setFrame(1 + num);
+			int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+			spriteHandler.setFrame(1 + currentFrame);
 		}
 		else
 		{
