@@ -16,19 +16,19 @@ public class Script_Animation_Feet : MonoBehaviour
 
 	public void Start()
 	{
-		spriteHandler = (Script_SpriteHandler)(object)((Component)((Component)this).transform).GetComponent(typeof(Script_SpriteHandler));
+		spriteHandler = (Script_SpriteHandler)transform.GetComponent(typeof(Script_SpriteHandler));
 	}
 
 	public void Update()
 	{
 		animationTime += Time.deltaTime;
-		int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+		int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (spriteHandler.animationFrames - 1));
 		spriteHandler.setFrame(1 + currentFrame);
 	}
 
 	public void Change_Animation_Speed(int mySpeed)
 	{
-		animationSpeed = oldAnimationSpeed + (float)mySpeed;
+		animationSpeed = oldAnimationSpeed + mySpeed;
 	}
 
 	public void Main()

@@ -24,7 +24,7 @@ public class Script_Enemy_Snake : MonoBehaviour
 
 	public void Start()
 	{
-		spriteHandler = (Script_SpriteHandler)(object)((Component)((Component)this).transform).GetComponent(typeof(Script_SpriteHandler));
+		spriteHandler = (Script_SpriteHandler)transform.GetComponent(typeof(Script_SpriteHandler));
 	}
 
 	public void Update()
@@ -33,7 +33,7 @@ public class Script_Enemy_Snake : MonoBehaviour
 		{
 			Animating();
 			dt = Mathf.Min(dt + Time.deltaTime, maxdt);
-			((Component)this).transform.parent.position = pos + dpos * (dt / maxdt);
+			transform.parent.position = pos + dpos * (dt / maxdt);
 		}
 	}
 
@@ -42,13 +42,12 @@ public class Script_Enemy_Snake : MonoBehaviour
 		if (!launched)
 		{
 			launched = true;
-			pos = ((Component)this).transform.parent.position;
+			pos = transform.parent.position;
 			int direction = (int)(Mathf.Floor(UnityEngine.Random.value * 1.999999f) * 2f - 1f);
-			int x = 0 - direction;
-			Vector3 localScale = ((Component)this).transform.parent.localScale;
-			float x2 = (localScale.x = x);
-			((Component)this).transform.parent.localScale = localScale;
-			dpos = ((Component)this).transform.right * 1.1f * (float)direction;
+			Vector3 localScale = transform.parent.localScale;
+			localScale.x = -direction;
+			transform.parent.localScale = localScale;
+			dpos = transform.right * 1.1f * direction;
 			dt = 0f;
 			maxdt = 1f;
 		}
@@ -56,7 +55,7 @@ public class Script_Enemy_Snake : MonoBehaviour
 
 	public void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).gameObject.tag == "Trigger")
+		if (other.gameObject.tag == "Trigger")
 		{
 			launch();
 		}
@@ -67,7 +66,7 @@ public class Script_Enemy_Snake : MonoBehaviour
 		if (!(dt >= maxdt))
 		{
 			animationTime += Time.deltaTime;
-			int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (float)(spriteHandler.animationFrames - 1));
+			int currentFrame = (int)(Mathf.Floor(animationTime * animationSpeed) % (spriteHandler.animationFrames - 1));
 			spriteHandler.setFrame(1 + currentFrame);
 		}
 		else
