@@ -19,10 +19,10 @@ public class Script_Spawn_Despawn : MonoBehaviour
 		if (!doneFading)
 		{
 			fadeInTime = Mathf.Min(fadeInTime + Time.deltaTime, fadeMaxTime);
-			float num = fadeInTime / fadeMaxTime;
+			float alpha = fadeInTime / fadeMaxTime;
 			for (int i = 0; i < mats.Length; i++)
 			{
-				float num2 = num;
+				float num2 = alpha;
 				Color color = mats[i].color;
 				float a = (color.a = num2);
 				mats[i].color = color;
@@ -51,14 +51,14 @@ public class Script_Spawn_Despawn : MonoBehaviour
 
 	public void InitAndHide(float startv)
 	{
-		MeshRenderer[] array = (MeshRenderer[])new UnityScript.Lang.Array(((Component)this).gameObject.GetComponentsInChildren(typeof(MeshRenderer))).ToBuiltin(typeof(MeshRenderer));
-		mats = new Material[array.Length];
+		MeshRenderer[] renderers = (MeshRenderer[])new UnityScript.Lang.Array(((Component)this).gameObject.GetComponentsInChildren(typeof(MeshRenderer))).ToBuiltin(typeof(MeshRenderer));
+		mats = new Material[renderers.Length];
 		fadeInTime = fadeMaxTime * startv;
-		float num = fadeInTime / fadeMaxTime;
+		float alpha = fadeInTime / fadeMaxTime;
 		for (int i = 0; i < mats.Length; i++)
 		{
-			mats[i] = ((Renderer)array[i]).material;
-			float num2 = num;
+			mats[i] = ((Renderer)renderers[i]).material;
+			float num2 = alpha;
 			Color color = mats[i].color;
 			float a = (color.a = num2);
 			mats[i].color = color;
