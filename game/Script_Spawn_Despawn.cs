@@ -22,9 +22,8 @@ public class Script_Spawn_Despawn : MonoBehaviour
 			float alpha = fadeInTime / fadeMaxTime;
 			for (int i = 0; i < mats.Length; i++)
 			{
-				float num2 = alpha;
 				Color color = mats[i].color;
-				float a = (color.a = num2);
+				color.a = alpha;
 				mats[i].color = color;
 			}
 			if (!(fadeInTime < fadeMaxTime))
@@ -39,7 +38,7 @@ public class Script_Spawn_Despawn : MonoBehaviour
 			{
 				UnityEngine.Object.Destroy(mats[i]);
 			}
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
@@ -51,16 +50,15 @@ public class Script_Spawn_Despawn : MonoBehaviour
 
 	public void InitAndHide(float startv)
 	{
-		MeshRenderer[] renderers = (MeshRenderer[])new UnityScript.Lang.Array(((Component)this).gameObject.GetComponentsInChildren(typeof(MeshRenderer))).ToBuiltin(typeof(MeshRenderer));
+		MeshRenderer[] renderers = (MeshRenderer[])new UnityScript.Lang.Array(gameObject.GetComponentsInChildren(typeof(MeshRenderer))).ToBuiltin(typeof(MeshRenderer));
 		mats = new Material[renderers.Length];
 		fadeInTime = fadeMaxTime * startv;
 		float alpha = fadeInTime / fadeMaxTime;
 		for (int i = 0; i < mats.Length; i++)
 		{
-			mats[i] = ((Renderer)renderers[i]).material;
-			float num2 = alpha;
+			mats[i] = renderers[i].material;
 			Color color = mats[i].color;
-			float a = (color.a = num2);
+			color.a = alpha;
 			mats[i].color = color;
 		}
 	}
