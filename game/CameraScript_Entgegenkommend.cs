@@ -18,9 +18,8 @@ public class CameraScript_Entgegenkommend : MonoBehaviour {
 		if( PlayerPrefs.GetInt("selectedChara") == 1 )		
 			Player = GameObject.Find("FrauHight");	
 		
-		float value = 0;
 		Color tempColor = Grafik1.GetComponent<Renderer>().material.color;
-		tempColor.a = value;
+		tempColor.a = 0;
 		Grafik1.GetComponent<Renderer>().material.color = tempColor;
 		Grafik1.GetComponent<Renderer>().enabled = false;
 	}
@@ -32,9 +31,8 @@ public class CameraScript_Entgegenkommend : MonoBehaviour {
 		theDistance = (transform.position - Player.transform.position).sqrMagnitude;
 		VectorVector = transform.InverseTransformPoint(Player.transform.position);
 		if (theDistance < 100 && !fading){
-			float value = 0;
 			Color tempColor = Grafik1.GetComponent<Renderer>().material.color;
-			tempColor.a = value;
+			tempColor.a = 0;
 			Grafik1.GetComponent<Renderer>().material.color = tempColor;
 			
 			
