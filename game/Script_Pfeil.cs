@@ -13,12 +13,11 @@ public class Script_Pfeil : MonoBehaviour
 		if (!(startFade >= 1f))
 		{
 			startFade += Time.deltaTime / 5f;
-			float num = startFade;
-			Color color = ((Component)this).renderer.material.color;
-			float a = (color.a = num);
-			((Component)this).renderer.material.color = color;
+			Color color = renderer.material.color;
+			color.a = startFade;
+			renderer.material.color = color;
 		}
-		((Component)this).transform.Translate(0f, 0f, Mathf.Sin(Time.time * pfeilspeed) / 40f);
+		transform.Translate(0f, 0f, Mathf.Sin(Time.time * pfeilspeed) / 40f);
 	}
 
 	public void Main()
