@@ -32,13 +32,11 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 		{
 			Player = GameObject.Find("FrauHight");
 		}
-		float num = 1f;
 		Color color = Grafik1.renderer.material.color;
-		float a = (color.a = num);
+		color.a = 1f;
 		Grafik1.renderer.material.color = color;
-		num = 0f;
 		color = ((Component)this).renderer.material.color;
-		a = (color.a = num);
+		color.a = 0f;
 		((Component)this).renderer.material.color = color;
 		Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0.5f);
 		((Component)this).renderer.enabled = false;
@@ -58,13 +56,11 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 			{
 				starting = false;
 				jumping = true;
-				float num = 0f;
 				Color color = Grafik1.renderer.material.color;
-				float a = (color.a = num);
+				color.a = 0f;
 				Grafik1.renderer.material.color = color;
-				num = 1f;
 				color = ((Component)this).renderer.material.color;
-				a = (color.a = num);
+				color.a = 1f;
 				((Component)this).renderer.material.color = color;
 			}
 		}
@@ -89,9 +85,8 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 			{
 				ending = true;
 				Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0f);
-				float num = 0f;
 				Color color = ((Component)this).renderer.material.color;
-				float a = (color.a = num);
+				color.a = 0f;
 				((Component)this).renderer.material.color = color;
 				jumping = false;
 				UnityEngine.Object.Destroy(((Component)this).gameObject);
@@ -101,19 +96,16 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag = true;
-		if (ending == flag)
+		if (ending)
 		{
-			float num = 0f;
 			Color color = ((Component)this).renderer.material.color;
-			float a = (color.a = num);
+			color.a = 0f;
 			((Component)this).renderer.material.color = color;
 		}
 		if (starting)
 		{
-			float num = 0f;
 			Color color = ((Component)this).renderer.material.color;
-			float a = (color.a = num);
+			color.a = 0f;
 			((Component)this).renderer.material.color = color;
 		}
 	}
