@@ -35,22 +35,22 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 		Color color = Grafik1.renderer.material.color;
 		color.a = 1f;
 		Grafik1.renderer.material.color = color;
-		color = ((Component)this).renderer.material.color;
+		color = renderer.material.color;
 		color.a = 0f;
-		((Component)this).renderer.material.color = color;
+		renderer.material.color = color;
 		Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0.5f);
-		((Component)this).renderer.enabled = false;
+		renderer.enabled = false;
 	}
 
 	public void Update()
 	{
-		theDistance = (((Component)this).transform.position - Player.transform.position).sqrMagnitude;
-		VectorVector = ((Component)this).transform.InverseTransformPoint(Player.transform.position);
+		theDistance = (transform.position - Player.transform.position).sqrMagnitude;
+		VectorVector = transform.InverseTransformPoint(Player.transform.position);
 		if (!(theDistance >= 200f) && !(VectorVector.y > 3f))
 		{
-			if (!((Component)this).renderer.enabled)
+			if (!renderer.enabled)
 			{
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 			}
 			if (!jumping)
 			{
@@ -59,9 +59,9 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 				Color color = Grafik1.renderer.material.color;
 				color.a = 0f;
 				Grafik1.renderer.material.color = color;
-				color = ((Component)this).renderer.material.color;
+				color = renderer.material.color;
 				color.a = 1f;
-				((Component)this).renderer.material.color = color;
+				renderer.material.color = color;
 			}
 		}
 	}
@@ -71,25 +71,25 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 		if (jumping)
 		{
 			myTime += Time.deltaTime * 2f;
-			if (!(((Component)this).transform.parent.localScale.x <= 0f))
+			if (!(transform.parent.localScale.x <= 0f))
 			{
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.right * 0.2f;
+				transform.position = transform.position + transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
+				transform.position = transform.position + transform.right * 0.2f;
 			}
-			if (!(((Component)this).transform.parent.localScale.x >= 0f))
+			if (!(transform.parent.localScale.x >= 0f))
 			{
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
-				((Component)this).transform.position = ((Component)this).transform.position - ((Component)this).transform.right * 0.2f;
+				transform.position = transform.position + transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
+				transform.position = transform.position - transform.right * 0.2f;
 			}
-			if (!((((Component)this).transform.position - Grafik2.transform.position).sqrMagnitude > 1f))
+			if (!((transform.position - Grafik2.transform.position).sqrMagnitude > 1f))
 			{
 				ending = true;
 				Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0f);
-				Color color = ((Component)this).renderer.material.color;
+				Color color = renderer.material.color;
 				color.a = 0f;
-				((Component)this).renderer.material.color = color;
+				renderer.material.color = color;
 				jumping = false;
-				UnityEngine.Object.Destroy(((Component)this).gameObject);
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 	}
@@ -98,15 +98,15 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 	{
 		if (ending)
 		{
-			Color color = ((Component)this).renderer.material.color;
+			Color color = renderer.material.color;
 			color.a = 0f;
-			((Component)this).renderer.material.color = color;
+			renderer.material.color = color;
 		}
 		if (starting)
 		{
-			Color color = ((Component)this).renderer.material.color;
+			Color color = renderer.material.color;
 			color.a = 0f;
-			((Component)this).renderer.material.color = color;
+			renderer.material.color = color;
 		}
 	}
 
