@@ -11,19 +11,19 @@ public class Script_Enemy_Rock : MonoBehaviour
 		randomizer = UnityEngine.Random.value * 10f;
 		if (!(randomizer > 2.5f))
 		{
-			((Component)this).renderer.material.mainTextureOffset = new Vector2(0f, 0f);
+			renderer.material.mainTextureOffset = new Vector2(0f, 0f);
 		}
 		if (!(randomizer <= 2.5f) && !(randomizer > 5f))
 		{
-			((Component)this).renderer.material.mainTextureOffset = new Vector2(0.25f, 0f);
+			renderer.material.mainTextureOffset = new Vector2(0.25f, 0f);
 		}
 		if (!(randomizer <= 5f) && !(randomizer > 7.5f))
 		{
-			((Component)this).renderer.material.mainTextureOffset = new Vector2(0.5f, 0f);
+			renderer.material.mainTextureOffset = new Vector2(0.5f, 0f);
 		}
 		if (!(randomizer <= 7.5f))
 		{
-			((Component)this).renderer.material.mainTextureOffset = new Vector2(0.75f, 0f);
+			renderer.material.mainTextureOffset = new Vector2(0.75f, 0f);
 		}
 	}
 
