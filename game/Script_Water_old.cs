@@ -55,7 +55,7 @@ public class Script_Water_old : MonoBehaviour
 	{
 		waterPhysics();
 		setVertices();
-		float angleDegrees = waterAngle / 3.14159274f * 180f;
+		float angleDegrees = waterAngle / Mathf.PI * 180f;
 		Vector3 eulerAngles = dummy.localEulerAngles;
 		eulerAngles.z = angleDegrees;
 		dummy.localEulerAngles = eulerAngles;
