@@ -296,8 +296,8 @@ public class Script_GameLogic_old : MonoBehaviour
     public virtual void FixedUpdate() {
         while (enemyListPos < enemyListSegments && enemyListAnimationTime[enemyListPos] < pathDummyScript.getNormalizedTime(levelPath)) {
             for (var i = 0; i < enemyListSegmentEntries; i++) {
-                if ((Transform)enemyList[enemyListPos * enemyListSegmentEntries + i]) {
-                    ((Transform) enemyList[enemyListPos*enemyListSegmentEntries+i]).gameObject.SetActiveRecursively( true );
+                if (enemyList[enemyListPos * enemyListSegmentEntries + i]) {
+                    enemyList[enemyListPos*enemyListSegmentEntries+i].gameObject.SetActiveRecursively( true );
                 }
             }
             enemyListPos++;
