@@ -32,40 +32,36 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 		{
 			Player = GameObject.Find("FrauHight");
 		}
-		float num = 1f;
 		Color color = Grafik1.renderer.material.color;
-		float a = (color.a = num);
+		color.a = 1f;
 		Grafik1.renderer.material.color = color;
-		num = 0f;
-		color = ((Component)this).renderer.material.color;
-		a = (color.a = num);
-		((Component)this).renderer.material.color = color;
+		color = renderer.material.color;
+		color.a = 0f;
+		renderer.material.color = color;
 		Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0.5f);
-		((Component)this).renderer.enabled = false;
+		renderer.enabled = false;
 	}
 
 	public void Update()
 	{
-		theDistance = (((Component)this).transform.position - Player.transform.position).sqrMagnitude;
-		VectorVector = ((Component)this).transform.InverseTransformPoint(Player.transform.position);
+		theDistance = (transform.position - Player.transform.position).sqrMagnitude;
+		VectorVector = transform.InverseTransformPoint(Player.transform.position);
 		if (!(theDistance >= 200f) && !(VectorVector.y > 3f))
 		{
-			if (!((Component)this).renderer.enabled)
+			if (!renderer.enabled)
 			{
-				((Component)this).renderer.enabled = true;
+				renderer.enabled = true;
 			}
 			if (!jumping)
 			{
 				starting = false;
 				jumping = true;
-				float num = 0f;
 				Color color = Grafik1.renderer.material.color;
-				float a = (color.a = num);
+				color.a = 0f;
 				Grafik1.renderer.material.color = color;
-				num = 1f;
-				color = ((Component)this).renderer.material.color;
-				a = (color.a = num);
-				((Component)this).renderer.material.color = color;
+				color = renderer.material.color;
+				color.a = 1f;
+				renderer.material.color = color;
 			}
 		}
 	}
@@ -75,46 +71,42 @@ public class Script_Enemy_Lion2 : MonoBehaviour
 		if (jumping)
 		{
 			myTime += Time.deltaTime * 2f;
-			if (!(((Component)this).transform.parent.localScale.x <= 0f))
+			if (!(transform.parent.localScale.x <= 0f))
 			{
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.right * 0.2f;
+				transform.position = transform.position + transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
+				transform.position = transform.position + transform.right * 0.2f;
 			}
-			if (!(((Component)this).transform.parent.localScale.x >= 0f))
+			if (!(transform.parent.localScale.x >= 0f))
 			{
-				((Component)this).transform.position = ((Component)this).transform.position + ((Component)this).transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
-				((Component)this).transform.position = ((Component)this).transform.position - ((Component)this).transform.right * 0.2f;
+				transform.position = transform.position + transform.up * (0f - (0.2f * (Mathf.Cos((float)Math.PI * myTime) * 0.5f)));
+				transform.position = transform.position - transform.right * 0.2f;
 			}
-			if (!((((Component)this).transform.position - Grafik2.transform.position).sqrMagnitude > 1f))
+			if (!((transform.position - Grafik2.transform.position).sqrMagnitude > 1f))
 			{
 				ending = true;
 				Grafik2.renderer.material.mainTextureOffset = new Vector2(0f, 0f);
-				float num = 0f;
-				Color color = ((Component)this).renderer.material.color;
-				float a = (color.a = num);
-				((Component)this).renderer.material.color = color;
+				Color color = renderer.material.color;
+				color.a = 0f;
+				renderer.material.color = color;
 				jumping = false;
-				UnityEngine.Object.Destroy(((Component)this).gameObject);
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 	}
 
 	public void OnGUI()
 	{
-		bool flag = true;
-		if (ending == flag)
+		if (ending)
 		{
-			float num = 0f;
-			Color color = ((Component)this).renderer.material.color;
-			float a = (color.a = num);
-			((Component)this).renderer.material.color = color;
+			Color color = renderer.material.color;
+			color.a = 0f;
+			renderer.material.color = color;
 		}
 		if (starting)
 		{
-			float num = 0f;
-			Color color = ((Component)this).renderer.material.color;
-			float a = (color.a = num);
-			((Component)this).renderer.material.color = color;
+			Color color = renderer.material.color;
+			color.a = 0f;
+			renderer.material.color = color;
 		}
 	}
 
