@@ -630,59 +630,59 @@ public class Script_Mainmenuscene : MonoBehaviour
 			}
 		}
 	}
-	public virtual IEnumerator GrowAnimation(GameObject object2)
+	public virtual IEnumerator GrowAnimation(GameObject @object)
 	{
 		int growTimer = 0;
 		while (growTimer <= 10)
 		{
-			Vector3 localScale = object2.transform.localScale;
-			localScale.x = object2.transform.localScale.x * 1.03f;
-			object2.transform.localScale = localScale;
-			Vector3 localScale2 = object2.transform.localScale;
-			localScale2.y = object2.transform.localScale.y * 1.03f;
-			object2.transform.localScale = localScale2;
-			Vector3 localScale3 = object2.transform.localScale;
-			localScale3.z = object2.transform.localScale.z * 1.03f;
-			object2.transform.localScale = localScale3;
+			Vector3 localScale = @object.transform.localScale;
+			localScale.x = @object.transform.localScale.x * 1.03f;
+			@object.transform.localScale = localScale;
+			Vector3 localScale2 = @object.transform.localScale;
+			localScale2.y = @object.transform.localScale.y * 1.03f;
+			@object.transform.localScale = localScale2;
+			Vector3 localScale3 = @object.transform.localScale;
+			localScale3.z = @object.transform.localScale.z * 1.03f;
+			@object.transform.localScale = localScale3;
 			yield return new WaitForEndOfFrame();
 			growTimer++;
 		}
 		int shrinkTimer = 0;
 		while (shrinkTimer <= 5)
 		{
-			Vector3 localScale4 = object2.transform.localScale;
-			localScale4.x = object2.transform.localScale.x / 1.02f;
-			object2.transform.localScale = localScale4;
-			Vector3 localScale5 = object2.transform.localScale;
-			localScale5.y = object2.transform.localScale.y / 1.02f;
-			object2.transform.localScale = localScale5;
-			Vector3 localScale6 = object2.transform.localScale;
-			localScale6.z = object2.transform.localScale.z / 1.02f;
-			object2.transform.localScale = localScale6;
+			Vector3 localScale4 = @object.transform.localScale;
+			localScale4.x = @object.transform.localScale.x / 1.02f;
+			@object.transform.localScale = localScale4;
+			Vector3 localScale5 = @object.transform.localScale;
+			localScale5.y = @object.transform.localScale.y / 1.02f;
+			@object.transform.localScale = localScale5;
+			Vector3 localScale6 = @object.transform.localScale;
+			localScale6.z = @object.transform.localScale.z / 1.02f;
+			@object.transform.localScale = localScale6;
 			yield return new WaitForEndOfFrame();
 			shrinkTimer++;
 		}
-		grownObject = object2;
+		grownObject = @object;
 		growing = false;
 	}
-	public virtual IEnumerator ShrinkAnimation(GameObject object2, Vector3 oldSize)
+	public virtual IEnumerator ShrinkAnimation(GameObject @object, Vector3 oldSize)
 	{
 		int shrinkTimer = 0;
 		while (shrinkTimer <= 15)
 		{
-			Vector3 localScale = object2.transform.localScale;
-			localScale.x = object2.transform.localScale.x / 1.02f;
-			object2.transform.localScale = localScale;
-			Vector3 localScale2 = object2.transform.localScale;
-			localScale2.y = object2.transform.localScale.y / 1.02f;
-			object2.transform.localScale = localScale2;
-			Vector3 localScale3 = object2.transform.localScale;
-			localScale3.z = object2.transform.localScale.z / 1.02f;
-			object2.transform.localScale = localScale3;
+			Vector3 localScale = @object.transform.localScale;
+			localScale.x = @object.transform.localScale.x / 1.02f;
+			@object.transform.localScale = localScale;
+			Vector3 localScale2 = @object.transform.localScale;
+			localScale2.y = @object.transform.localScale.y / 1.02f;
+			@object.transform.localScale = localScale2;
+			Vector3 localScale3 = @object.transform.localScale;
+			localScale3.z = @object.transform.localScale.z / 1.02f;
+			@object.transform.localScale = localScale3;
 			yield return new WaitForEndOfFrame();
 			shrinkTimer++;
 		}
-		object2.transform.localScale = oldSize;
+		@object.transform.localScale = oldSize;
 		shrinking = false;
 	}
 	public virtual void DisplaySubmenu(string LabelName)
