@@ -577,44 +577,44 @@ public class Script_Mainmenuscene : MonoBehaviour
 					grownSize = hitInfo.collider.gameObject.transform.localScale;
 					StartCoroutine_Auto(GrowAnimation(hitInfo.collider.gameObject));
 					growing = true;
-					string name2 = hitInfo.collider.gameObject.name;
-					if (name2 == "IconSpiel")
+					string name = hitInfo.collider.gameObject.name;
+					if (name == "IconSpiel")
 					{
 						StartCoroutine_Auto(DisplayFlag(1, 44f));
 					}
-					else if (name2 == "IconMelraBex")
+					else if (name == "IconMelraBex")
 					{
 						StartCoroutine_Auto(DisplayFlag(2, 21.5f));
 					}
-					else if (name2 == "IconWater")
+					else if (name == "IconWater")
 					{
 						StartCoroutine_Auto(DisplayFlag(3, 331.5f));
 					}
-					else if (name2 == "IconSponsor")
+					else if (name == "IconSponsor")
 					{
 						StartCoroutine_Auto(DisplayFlag(4, 60.5f));
 					}
-					else if (name2 == "IconHelp")
+					else if (name == "IconHelp")
 					{
 						StartCoroutine_Auto(DisplayFlag(5, 281.5f));
 					}
-					else if (name2 == "IconAchievement")
+					else if (name == "IconAchievement")
 					{
 						StartCoroutine_Auto(DisplayFlag(6, 151f));
 					}
-					else if (name2 == "IconHighscore")
+					else if (name == "IconHighscore")
 					{
 						StartCoroutine_Auto(DisplayFlag(7, 14.5f));
 					}
-					else if (name2 == "IconFace")
+					else if (name == "IconFace")
 					{
 						StartCoroutine_Auto(DisplayFlag(8, 131));
 					}
-					else if (name2 == "IconBrunnen")
+					else if (name == "IconBrunnen")
 					{
 						StartCoroutine_Auto(DisplayFlag(9, 55));
 					}
-					else if (name2 == "IconMyMelrabex")
+					else if (name == "IconMyMelrabex")
 					{
 						StartCoroutine_Auto(DisplayFlag(10, 285));
 					}
